@@ -1,0 +1,58 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Interdiction : MonoBehaviour
+{
+    public OperationStats operation;
+    public ArmyStats ActiveArmy;
+    public string txtResultatAction;
+    public TextMeshProUGUI Description;
+    public TextMeshProUGUI NbreAvions;
+    public Button BtnBlitz;
+    public Sprite ImageBlitz;
+    public Image ImageAction;
+    public TextMeshProUGUI TxtBtn;
+    public string nom;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        BtnBlitz.onClick.AddListener(Do);
+        Description = OperationPanelConfiguration.manager.ResultatActions;
+        ImageAction = OperationPanelConfiguration.manager.illustration;
+    }
+
+    public void Do()
+    {
+        if (!NavigationManager.manager.ActionClicked)
+        {
+            SoundManager.manager.playSound(SoundManager.manager.plane);
+
+            NavigationManager.manager.PreventActionSpamming();
+
+            OperationPanelConfiguration.manager.ToggleOffDetailsArmees();
+
+            OperationPanelConfiguration.manager.Description.text = "";
+
+            ImageAction.sprite = ImageBlitz;
+
+            Description.text = operation.ResolveInterdiction(ActiveArmy);
+        }
+    }
+
+    public void PutName()
+    {
+        TxtBtn.text = I18n.DisplayText(nom);
+        if (Univers.univers.campJoueur == "axe")
+        {
+            NbreAvions.text = "3";
+        }
+        else 
+        {
+            NbreAvions.text = "5";
+        }
+       
+    }
+}

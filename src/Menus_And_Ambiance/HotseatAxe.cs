@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class HotseatAxe : MonoBehaviour
+{
+    public Button BtnGo;
+    // Start is called before the first frame update
+    void Start()
+    {
+        BtnGo.onClick.AddListener(TurnSeat);
+    }
+
+    public void TurnSeat()
+    {
+        
+        NextTurn.nexturn.HotSeatAxeManagement();
+    }
+}

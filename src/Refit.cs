@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+using TMPro;
+
+public class Refit : MonoBehaviour
+{
+    public ArmyStats ActiveArmy;
+    public OperationStats operation;
+    public string txtResultatAction;
+    public TextMeshProUGUI Description;
+    public TextMeshProUGUI RailNecessaire;
+    public Button BtnRefit;
+    public Sprite ImageBlitz;
+    public Image ImageAction;
+    public TextMeshProUGUI TxtBtn;
+    public string nom;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        BtnRefit.onClick.AddListener(Do);
+        Description = OperationPanelConfiguration.manager.ResultatActions;
+        ImageAction = OperationPanelConfiguration.manager.illustration;
+    }
+
+    public void Do()
+    {
+        if(NavigationManager.manager.ActionClicked)
+            return;
+        SoundManager.manager.playSound(SoundManager.manager.train);
+        NavigationManager.manager.PreventActionSpamming();
+        OperationPanelConfiguration.manager.ToggleOffDetailsArmees();
+        OperationPanelConfiguration.manager.Description.text = "";
+        ImageAction.sprite = ImageBlitz;
+        Description.text = ActiveArmy.ResolveRefit(ActiveArmy, operation, true);
+    }
+
+    public void PutName()
+    {
+        TxtBtn.text = I18n.DisplayText(nom);
+    }
+}
