@@ -279,7 +279,7 @@ public class Ia_Russ : MonoBehaviour
 
                 //-------------- Air Op -----------------------
 
-                else if (operation.aerialSuperiority != "ussr"
+                else if (operation.aerialSuperiority != "rus"
                     && operation.GArus.AvionsRusRestants >= 5                                                                       /*Air Assault*/
                     && NbreArmeesOperationRuss > 0
                     && NbreArmeesOperationAxe > 0)

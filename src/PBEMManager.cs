@@ -108,7 +108,7 @@ public class PBEMManager: MonoBehaviour
         if(count == 0)
         {
             PBEMtext.text = I18n.DisplayText("PBEMnoSAVE") + filePath;
-            Process.Start(filePath);
+            Process.Start(new ProcessStartInfo(filePath) { UseShellExecute = true });
             BackMenu.gameObject.SetActive(true);
         }
         CreatePBEM.gameObject.SetActive(false);
@@ -119,7 +119,7 @@ public class PBEMManager: MonoBehaviour
     {
         string folder = Application.persistentDataPath + "/PBEM/";
         folder.Replace(@"/", @"\");
-        Process.Start(folder);
+        Process.Start(new ProcessStartInfo(folder) { UseShellExecute = true });
     }
 
     public void EscapeToMenu()

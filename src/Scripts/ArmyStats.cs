@@ -298,7 +298,7 @@ public class ArmyStats : MonoBehaviour
         string chosenTarget = "";
         if (HitList.Count > 0)
         {
-            nbreTirés = UnityEngine.Random.Range(0, nbretargetsmax - 1);
+            nbreTirés = UnityEngine.Random.Range(0, nbretargetsmax);
             chosenTarget = HitList[nbreTirés];
         }
 
@@ -1132,7 +1132,7 @@ public class ArmyStats : MonoBehaviour
         {
             TargetedHitList = Defenseur.GetHitList(Defenseur);
             TargetDefense = Defenseur.PickTargetFromHitList(TargetedHitList);
-            if(TargetDefense == "panzer")
+            if(TargetDefense == "panzers")
             {
                 Defenseur.panzers--;
             }
@@ -1160,7 +1160,7 @@ public class ArmyStats : MonoBehaviour
             {
                 TargetedHitList = Attaquant.GetHitList(Attaquant);
                 TargetAttaque = Attaquant.PickTargetFromHitList(TargetedHitList);
-                if (TargetAttaque == "panzer")
+                if (TargetAttaque == "panzers")
                 {
                     Attaquant.panzers--;
                 }
@@ -1739,7 +1739,7 @@ public class ArmyStats : MonoBehaviour
         // Resultat erreur /Percée / Assaut /Blitz
         if (DefenseurEnravitaille && AttaquantEliminated != false)
         {
-            resume += "victoirepyrhus";
+            resume += I18n.DisplayText("victoirepyrhus");
         }
         else if (DefenseurEnravitaille)
         {
@@ -4412,7 +4412,7 @@ public class ArmyStats : MonoBehaviour
                 resultat -= 1;
             }
 
-            if (testvs == "panzer")
+            if (testvs == "panzers")
             {
                 resultat += 2;
             }
@@ -4461,7 +4461,7 @@ public class ArmyStats : MonoBehaviour
             if(resultat >= 4)
             {
                 cohesionMalus += 1;
-                if (testvs == "panzer")
+                if (testvs == "panzers")
                 {
                     Defenseur.panzers--;
                 }
@@ -4696,7 +4696,7 @@ public class ArmyStats : MonoBehaviour
                     cohesionMalus += Attaquant.qualite;
                 }
 
-                if (testvs == "panzer")
+                if (testvs == "panzers")
                 {
                     resultat -= 2;
                 }
@@ -4751,7 +4751,7 @@ public class ArmyStats : MonoBehaviour
                 if (resultat >= 8)
                 {
                     cohesionMalus += 1;
-                    if (testvs == "panzer")
+                    if (testvs == "panzers")
                     {
                         Defenseur.panzers--;
                     }

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Boomlagoon.JSON;
 using TMPro;
 
 public class SuperioriteAerienne : MonoBehaviour

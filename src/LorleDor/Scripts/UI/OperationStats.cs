@@ -659,7 +659,7 @@ public class OperationStats : MonoBehaviour
 		int pertesRus = 0;
 		if (side == "axe")
 		{
-			if (aerialSuperiority == "ussr")
+			if (aerialSuperiority == "rus")
 			{
 				aerialSuperiority = "contested";
 				GAaxe.AvionsAxe --;
@@ -703,7 +703,7 @@ public class OperationStats : MonoBehaviour
 			}
 			else
 			{
-				aerialSuperiority = "ussr";
+				aerialSuperiority = "rus";
 				GAaxe.AvionsAxe --;
 				GArus.AvionsRus -= 3;
 				rapport = rapport + I18n.DisplayText("txtsuperioriteaerienneRus2");

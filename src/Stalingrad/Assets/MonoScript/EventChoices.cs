@@ -520,7 +520,7 @@ public partial class EventsManager : MonoBehaviour
 			foreach (ArmyStats Rusec in armeesRusses)
 			{
 				armeesRussesnonex += 1;
-				if (Rusec.operation == null && Rusec.operation == "")
+				if (Rusec.operation == null || Rusec.operation == "")
 				{
 					armeesRussesex += 1;
 				}
@@ -876,7 +876,7 @@ public partial class EventsManager : MonoBehaviour
 			foreach (ArmyStats Rusec in armeesRusses)
 			{
 				armeesRussesnonex += 1;
-				if (Rusec.operation == null && Rusec.operation == "")
+				if (Rusec.operation == null || Rusec.operation == "")
 				{
 					armeesRussesex += 1;
 				}
@@ -961,7 +961,7 @@ public partial class EventsManager : MonoBehaviour
 			foreach (ArmyStats Rusec in armeesRusses)
 			{
 				armeesRussesnonex += 1;
-				if (Rusec.operation == null && Rusec.operation == "")
+				if (Rusec.operation == null || Rusec.operation == "")
 				{
 					armeesRussesex += 1;
 				}
@@ -1065,7 +1065,7 @@ public partial class EventsManager : MonoBehaviour
 			Description.text = I18n.DisplayText("SILBERFUCHS_descr");
 			Illustration.sprite = dietl_img;
 			TxtBtnA.text = I18n.DisplayText("SILBERFUCHSBtnA");
-			ChoiceA.ChoiceValue = "SILBERFUCHS";
+			ChoiceA.ChoiceValue = "SILBERFUCHSA";
 			TxtBtnB.text = I18n.DisplayText("SILBERFUCHSBtnB");
 			ChoiceB.ChoiceValue = "SILBERFUCHSB";
 			ChoiceA.InfobulleValue = "Infobulle_SILBERFUCHSA";

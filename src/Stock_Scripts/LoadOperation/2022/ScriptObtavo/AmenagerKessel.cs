@@ -1,9 +1,6 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using static VariableStorage;
-using DataEditor;
-using I2.Loc;
 
 public class AmenagerKessel : MonoBehaviour
 {

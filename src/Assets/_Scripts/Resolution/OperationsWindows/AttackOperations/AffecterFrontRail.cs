@@ -1,7 +1,6 @@
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using ExtensionMethods;
 using UnityEngine.EventSystems;
 
 public class AffecterFrontRail : MonoBehaviour, IPointerExitHandler, IPointerEnterHandler

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test plays from the start, as a player: its own data folder, the scene loaded, the first frame run.
+public abstract class GameTest : IDisposable
+{
+    protected readonly string dataPath = Path.Combine(Path.GetTempPath(), "ef-tests-" + Guid.NewGuid().ToString("N"));
+
+    protected GameTest()
+    {
+        Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", dataPath);
+        Restart();
+    }
+
+    // A new run of the program: prefs read again, the language loaded as the game's first text does, the scene built.
+    protected void Restart()
+    {
+        Host.Boot(GameScene.Load);
+        typeof(Univers).Assembly.GetType("I18n").GetMethod("LoadLanguage").Invoke(null, null);
+        Host.Frame();
+    }
+
+    protected static GameObject Find(string name) => GameObject.Find(name);
+
+    public void Dispose()
+    {
+        if (Directory.Exists(dataPath)) Directory.Delete(dataPath, true);
+    }
+}
