@@ -71,7 +71,24 @@ public static class GameScene
         ["BtnAARaerialsuperiority"] = new[] { typeof(AARSuperioriteaerienne) }, ["BtnAARairsupply"] = new[] { typeof(AARravitaillementaerien) },
         ["BtnAARattaqueaerodromes"] = new[] { typeof(AARattaqueaerodromes) }, ["BtnAARbombardement"] = new[] { typeof(AARbombardement) },
         ["BtnAARbombardementaerien"] = new[] { typeof(AARbombardementaerien) }, ["BtnAARinterdiction"] = new[] { typeof(AARinterdiction) },
-        ["BtnAARsplit"] = new[] { typeof(AARsplit) },
+        ["BtnAARsplit"] = new[] { typeof(AARsplit) }, ["MoreFlag"] = new Type[0],
+        ["BtnAARRetranchement"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARMonterFront"] = new[] { typeof(AARRetranchementDatas) },
+        ["BtnAARReserve"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARrefit"] = new[] { typeof(AARRetranchementDatas) },
+        ["BtnAARbatarrets"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARnettoyage"] = new[] { typeof(AARRetranchementDatas) },
+        ["BtnAARreplidefensif"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARretablircommunications"] = new[] { typeof(AARRetranchementDatas) },
+        ["BtnAARherissons"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARdefenseprofondeur"] = new[] { typeof(AARRetranchementDatas) },
+        ["BtnAARamenagerkessel"] = new[] { typeof(AARRetranchementDatas) },
+    };
+
+    static readonly Dictionary<string, string> PrefabTags = new Dictionary<string, string>
+    {
+        ["PrefabArmy"] = "IconesArmees", ["PrefabLoadGameBtn"] = "FileToClean", ["MoreFlag"] = "UnitFlagToClean",
+    };
+
+    // Blanks that carry a script of the game.
+    static readonly Dictionary<string, Type> BlankScripts = new Dictionary<string, Type>
+    {
+        ["iconeShowUnits"] = typeof(LocalOBSetUp), ["iconeShowUnitsB"] = typeof(LocalOBSetUp),
     };
 
     // Labels of a widget: the text of its own button.
@@ -98,8 +115,8 @@ public static class GameScene
         canvas.gameObject.AddComponent<CheckClicks>();
 
         // Managers, in an order in which each Start finds what it reads.
-        foreach (var type in new[] { typeof(SoundManager), typeof(testCartes), typeof(Univers), typeof(ScenarioSetUp), typeof(SelectionsManager),
-            typeof(NavigationManager), typeof(SaveGameSystem), typeof(PBEMManager), typeof(OperationEventManager), typeof(EventsManager),
+        foreach (var type in new[] { typeof(SoundManager), typeof(testCartes), typeof(Univers), typeof(OperationEventManager), typeof(ScenarioSetUp),
+            typeof(SelectionsManager), typeof(NavigationManager), typeof(SaveGameSystem), typeof(PBEMManager), typeof(EventsManager),
             typeof(OperationPanelConfiguration), typeof(NextTurn), typeof(TutoManager), typeof(ShowHideCommandOnMap), typeof(MapNavigationManager),
             typeof(DisplayCredits), typeof(Ia_Axe), typeof(Ia_Russ), typeof(MenuManager), typeof(BtnDisplayUnitsOnMap) })
             managers[type] = Shared(type.Name).AddComponent(type);
@@ -117,9 +134,30 @@ public static class GameScene
         var armeesRusses = new GameObject("ArmeesRusses").transform;
         var nextTurn = (NextTurn)managers[typeof(NextTurn)];
         nextTurn.OperationList = Shared("OperationList");
-        ownBlanks.AddRange(new[] { armeesAxe, armeesRusses, nextTurn.OperationList.transform });
-        Board.Build(armeesAxe, armeesRusses, nextTurn.OperationList, (OperationEventManager)managers[typeof(OperationEventManager)],
-            (EventsManager)managers[typeof(EventsManager)], nextTurn);
+        var oem = (OperationEventManager)managers[typeof(OperationEventManager)];
+        Board.Build(armeesAxe, armeesRusses, nextTurn.OperationList, oem, (EventsManager)managers[typeof(EventsManager)], nextTurn);
+        ownBlanks.AddRange(new[] { armeesAxe, armeesRusses, nextTurn.OperationList.transform, nextTurn.GAList.transform, nextTurn.FrontList.transform });
+        // Board objects that other scripts reach under their own names.
+        shared["AxeOb"] = armeesAxe.gameObject;
+        shared["RusOb"] = armeesRusses.gameObject;
+        shared["GAList"] = nextTurn.GAList;
+        shared["FrontList"] = nextTurn.FrontList;
+        // The command points of each army group and front, shown on the map.
+        foreach (var hq in nextTurn.GAList.GetComponentsInChildren<OperationStats>(true).Concat(nextTurn.FrontList.GetComponentsInChildren<OperationStats>(true)))
+        {
+            var command = Blank("Command", hq.transform);
+            command.tag = "CommandOnMap";
+            command.AddComponent<MapCommandDisplay>().GA = hq;
+            if (hq == oem.GA_FINLANDE) shared["CommandFinland"] = command;
+        }
+        var ia = (Ia_Russ)managers[typeof(Ia_Russ)];
+        ia.HQBRIANSK = oem.FRONT_BRIANSK;
+        ia.HQGASUDWEST = oem.FRONT_SW;
+        ia.HQCENTRE = oem.FRONT_WEST;
+        ia.ObjectOperationToula = oem.Toula.gameObject;
+        ia.ObjectOperationToulaSud = oem.ToulaParSud.gameObject;
+        ia.ObjectOperationMojaisk = oem.Mojaisk.gameObject;
+        ia.ObjectOperationMoscouSud = oem.MoscouSud.gameObject;
 
         // Every reference left unassigned gets its blank object, then what starts hidden is hidden.
         for (int i = 0; i < Host.Objects.Count; i++)
@@ -160,6 +198,7 @@ public static class GameScene
     static GameObject Prefab(string name, Type[] scripts)
     {
         var g = Blank(name, null);
+        g.tag = PrefabTags.TryGetValue(name, out var tag) ? tag : name.StartsWith("BtnAAR") && name != "BtnAAR" ? "AARToClean" : "IconesToClean";
         var button = g.AddComponent<Button>();
         button.targetGraphic = g.AddComponent<Image>();
         Blank("Label", g.transform).AddComponent<TextMeshProUGUI>();
@@ -208,9 +247,10 @@ public static class GameScene
             asset.name = f.Name;
             return asset;
         }
-        if (!script && !Aliases.ContainsKey(f.Name) && ownBlanks.Any(root => root == owner.transform || owner.transform.IsChildOf(root)))
-            return Component(Blank(f.Name, owner.transform), t);
-        return Component(Shared(name), t);
+        var g = !script && !Aliases.ContainsKey(f.Name) && ownBlanks.Any(root => owner.transform.IsChildOf(root)) ? Blank(f.Name, owner.transform) : Shared(name);
+        if (BlankScripts.TryGetValue(f.Name, out var blankScript) && g.GetComponent(blankScript) == null) g.AddComponent(blankScript);
+        if (t == typeof(GameObject) && g.GetComponent<SpriteRenderer>() == null) g.AddComponent<SpriteRenderer>();
+        return Component(g, t);
     }
 
     static UnityEngine.Object Component(GameObject g, Type t)
