@@ -24,7 +24,7 @@ public static class GameScene
         ["SetMenu"] = "MenuManager", ["selmanager"] = "SelectionsManager", ["cartesmanager"] = "testCartes",
         ["CartesManager"] = "testCartes", ["mapnav"] = "MapNavigationManager", ["tuto"] = "TutoManager",
         ["UnitOnMap"] = "BtnDisplayUnitsOnMap", ["MainSource"] = "Sound", ["audioSource"] = "Sound",
-        ["panel"] = "PanelOperation", ["menu"] = "PanelMenu",
+        ["panel"] = "PanelOperation", ["Panel"] = "PanelOperation", ["menu"] = "PanelMenu",
     };
 
     // Objects shown only once the game asks for them.
@@ -126,8 +126,9 @@ public static class GameScene
             Widget<LaunchGame>("Launch_" + choix, Shared("PanelMenu").transform).ChoixJoueur = choix;
         Shared("HotseatAxe").AddComponent<HotseatAxe>();
         Shared("HotseatRus").AddComponent<HotseatRus>();
-        Shared("BtnNextturn").AddComponent<NextturnClicked>();
-        foreach (var choice in new[] { "BtnA", "BtnB", "BtnC" }) Shared(choice).AddComponent<EventChoice>();
+        Widget<NextturnClicked>(Shared("BtnNextturn"));
+        foreach (var choice in new[] { "BtnA", "BtnB", "BtnC" }) Widget<EventChoice>(Shared(choice));
+        Widget<OperationUIBtn>(Shared("cartoucheHQ"));
         new GameObject("CheatCodes").AddComponent<CheatCodes>();
 
         var armeesAxe = new GameObject("ArmeesAxe").transform;
@@ -179,12 +180,11 @@ public static class GameScene
     }
 
     // A button carrying its script, its own image and label.
-    static T Widget<T>(string name, Transform parent) where T : Component
+    static T Widget<T>(string name, Transform parent) where T : Component => Widget<T>(Blank(name, parent));
+
+    static T Widget<T>(GameObject g) where T : Component
     {
-        var g = Blank(name, parent);
-        var button = g.AddComponent<Button>();
-        button.targetGraphic = g.AddComponent<Image>();
-        Blank("Label", g.transform).AddComponent<TextMeshProUGUI>();
+        Component(g, typeof(Button));
         return g.AddComponent<T>();
     }
 
@@ -199,9 +199,7 @@ public static class GameScene
     {
         var g = Blank(name, null);
         g.tag = PrefabTags.TryGetValue(name, out var tag) ? tag : name.StartsWith("BtnAAR") && name != "BtnAAR" ? "AARToClean" : "IconesToClean";
-        var button = g.AddComponent<Button>();
-        button.targetGraphic = g.AddComponent<Image>();
-        Blank("Label", g.transform).AddComponent<TextMeshProUGUI>();
+        Component(g, typeof(Button));
         foreach (var t in scripts) g.AddComponent(t);
         ownBlanks.Add(g.transform);
         foreach (var c in g.GetComponents<Component>()) Fill(c);
@@ -218,6 +216,9 @@ public static class GameScene
         int buttonFields = fields.Count(f => f.FieldType == typeof(Button));
         foreach (var f in fields)
         {
+            // Unity's deserializer gives serialized strings and lists a value.
+            if (f.FieldType == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
+            if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(c) == null) f.SetValue(c, Activator.CreateInstance(f.FieldType));
             if (f.GetValue(c) is UnityEngine.Object o && o) continue;
             var value = Make(f, c, own, buttonFields);
             if (value != null) f.SetValue(c, value);
@@ -247,9 +248,16 @@ public static class GameScene
             asset.name = f.Name;
             return asset;
         }
-        var g = !script && !Aliases.ContainsKey(f.Name) && ownBlanks.Any(root => owner.transform.IsChildOf(root)) ? Blank(f.Name, owner.transform) : Shared(name);
+        bool local = !script && !Aliases.ContainsKey(f.Name) && ownBlanks.Any(root => owner.transform.IsChildOf(root));
+        var g = local ? Blank(f.Name, owner.transform) : Shared(name);
         if (BlankScripts.TryGetValue(f.Name, out var blankScript) && g.GetComponent(blankScript) == null) g.AddComponent(blankScript);
+        // A blank object shows as a sprite on the map, and as an image too in the interface.
         if (t == typeof(GameObject) && g.GetComponent<SpriteRenderer>() == null) g.AddComponent<SpriteRenderer>();
+        if (t == typeof(GameObject) && !local && g.GetComponent<Image>() == null)
+        {
+            g.AddComponent<Image>();
+            if (g.GetComponentInChildren<TextMeshProUGUI>() == null) Blank("Label", g.transform).AddComponent<TextMeshProUGUI>();
+        }
         return Component(g, t);
     }
 

@@ -363,15 +363,13 @@ namespace UnityEngine
             if (!g.activeInHierarchy) throw new InvalidOperationException(g.name + " is not shown");
             Pointer(g, "OnPointerDown");
             if (b != null && b.enabled && b.interactable) Guard(b.onClick.Invoke);
-            EndFrame();
-            ThrowErrors();
+            AfterGesture();
         }
         // Sends a mouse message (OnMouseDown, OnMouseOver, OnMouseExit) to the object's scripts.
         public static void Mouse(GameObject g, string message)
         {
             foreach (var c in g.components.OfType<Behaviour>().ToList()) if (c.isActiveAndEnabled) Call(c, message);
-            EndFrame();
-            ThrowErrors();
+            AfterGesture();
         }
         // Delivers OnPointerEnter, OnPointerExit or OnPointerDown to the object's handlers.
         public static void Pointer(GameObject g, string handler)
@@ -386,7 +384,14 @@ namespace UnityEngine
                 if (handler == "OnPointerExit" && c is EventSystems.IPointerExitHandler x) Guard(() => x.OnPointerExit(data));
                 if (handler == "OnPointerDown" && c is EventSystems.IPointerDownHandler d) Guard(() => d.OnPointerDown(data));
             }
+            AfterGesture();
+        }
+        // The gesture's frame ends, and the next one runs: what it made starts there.
+        static void AfterGesture()
+        {
+            EndFrame();
             ThrowErrors();
+            Frame();
         }
         public static void PressKey(string key) => Input.keysDown.Add(key.ToLowerInvariant());
         public static void HoldButton(string name, bool held) { if (held) Input.buttonsHeld.Add(name); else Input.buttonsHeld.Remove(name); }
