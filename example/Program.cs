@@ -25,8 +25,10 @@ public static class Program
         Show("Barbarossa, normal: " + Univers.univers.ListeDate[Univers.univers.turnNumber], events.Titre.text, events.Description.text);
 
         Host.Click(events.BtnA);
+        Show("Option A", events.Titre.text, events.Description.text);
+        Host.Click(events.BtnB);
         Host.RunSeconds(2);
-        Show("First event answered", events.Titre.text, "view: " + NavigationManager.manager.ActiveView);
+        Show("Continue: next event", events.Titre.text, "view: " + NavigationManager.manager.ActiveView);
 
         Host.Mouse(GameObject.Find("RouteDeMinsk"), "OnMouseDown");
         var panel = OperationPanelConfiguration.manager;

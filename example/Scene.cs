@@ -25,6 +25,7 @@ public static class GameScene
         ["CartesManager"] = "testCartes", ["mapnav"] = "MapNavigationManager", ["tuto"] = "TutoManager",
         ["UnitOnMap"] = "BtnDisplayUnitsOnMap", ["MainSource"] = "Sound", ["audioSource"] = "Sound",
         ["panel"] = "PanelOperation", ["Panel"] = "PanelOperation", ["menu"] = "PanelMenu",
+        ["CeBouton"] = "DisplayCredits",
     };
 
     // Objects shown only once the game asks for them.
@@ -33,6 +34,7 @@ public static class GameScene
         "PanelChoix", "PanelPBEM", "PanelOperation", "PanelAAR", "PanelSettings", "PanelWiki", "PanelWikiActions",
         "HotseatAxe", "HotseatRus", "PanelFondu", "PanelIntertour", "PanelTuto", "ToggleRes", "LoadGame", "GoOn",
         "infobulle", "PanelTooltip",
+        "BalanceNeutral", "BalanceProAxe", "BalanceProAxeHeavy", "BalanceProSoviet", "BalanceProSovietHeavy", "ad1", "ad2", "ad3",
     };
 
     // Prefabs of OperationPanelConfiguration and their scripts.
@@ -71,13 +73,28 @@ public static class GameScene
         ["BtnAARaerialsuperiority"] = new[] { typeof(AARSuperioriteaerienne) }, ["BtnAARairsupply"] = new[] { typeof(AARravitaillementaerien) },
         ["BtnAARattaqueaerodromes"] = new[] { typeof(AARattaqueaerodromes) }, ["BtnAARbombardement"] = new[] { typeof(AARbombardement) },
         ["BtnAARbombardementaerien"] = new[] { typeof(AARbombardementaerien) }, ["BtnAARinterdiction"] = new[] { typeof(AARinterdiction) },
-        ["BtnAARsplit"] = new[] { typeof(AARsplit) }, ["MoreFlag"] = new Type[0],
+        ["BtnAARsplit"] = new[] { typeof(AARsplit) }, ["MoreFlag"] = new[] { typeof(SpriteRenderer) },
         ["BtnAARRetranchement"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARMonterFront"] = new[] { typeof(AARRetranchementDatas) },
         ["BtnAARReserve"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARrefit"] = new[] { typeof(AARRetranchementDatas) },
         ["BtnAARbatarrets"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARnettoyage"] = new[] { typeof(AARRetranchementDatas) },
         ["BtnAARreplidefensif"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARretablircommunications"] = new[] { typeof(AARRetranchementDatas) },
         ["BtnAARherissons"] = new[] { typeof(AARRetranchementDatas) }, ["BtnAARdefenseprofondeur"] = new[] { typeof(AARRetranchementDatas) },
         ["BtnAARamenagerkessel"] = new[] { typeof(AARRetranchementDatas) },
+    };
+
+    // The report cards' prefab assets, under the names the save reads them by.
+    static readonly Dictionary<string, string> PrefabAssets = new Dictionary<string, string>
+    {
+        ["BtnAARRetranchement"] = "AARretranchement", ["BtnAARMonterFront"] = "AARmonterFront", ["BtnAARReco"] = "AARreco",
+        ["BtnAARRassaut"] = "AARassaut", ["BtnAARRinfiltration"] = "AARinfiltration", ["BtnAARAffecterFrontRail"] = "AARaffecterfront",
+        ["BtnAARCoupDeMain"] = "AARcoupdemain", ["BtnAARRaidProfond"] = "AARraidprofond", ["BtnAARReserve"] = "AARreserve",
+        ["BtnAARrefit"] = "AARrefit", ["BtnAARbombardement"] = "AARbombarder", ["BtnAARreserveStrategique"] = "AARreservestrategique",
+        ["BtnAARbatarrets"] = "AARbataillonarret", ["BtnAARairsupply"] = "AARairsupply", ["BtnAARnettoyage"] = "AARnettoyage",
+        ["BtnAARreplidefensif"] = "AARreplidefensif", ["BtnAARretablircommunications"] = "AARrestaurercommunication",
+        ["BtnAARaerialsuperiority"] = "AARsuperioritearerienne", ["BtnAARbombardementaerien"] = "AARbombardementaerien",
+        ["BtnAARRecoAerienne"] = "AARrecoAerienne", ["BtnAARattaqueaerodromes"] = "AARattaqueaerodromes",
+        ["BtnAARinterdiction"] = "AARinterdictionaerienne", ["BtnAARherissons"] = "AARherisson",
+        ["BtnAARdefenseprofondeur"] = "AARdefenseProfondeur", ["BtnAARamenagerkessel"] = "AARamenagerkessel", ["BtnAARsplit"] = "AARscinder",
     };
 
     static readonly Dictionary<string, string> PrefabTags = new Dictionary<string, string>
@@ -126,10 +143,51 @@ public static class GameScene
             Widget<LaunchGame>("Launch_" + choix, Shared("PanelMenu").transform).ChoixJoueur = choix;
         Shared("HotseatAxe").AddComponent<HotseatAxe>();
         Shared("HotseatRus").AddComponent<HotseatRus>();
+        // Each hand-over panel has its own Go button.
+        ownBlanks.AddRange(new[] { Shared("HotseatAxe").transform, Shared("HotseatRus").transform });
         Widget<NextturnClicked>(Shared("BtnNextturn"));
-        foreach (var choice in new[] { "BtnA", "BtnB", "BtnC" }) Widget<EventChoice>(Shared(choice));
+        // The event panel has its own title, text and picture, apart from the operation panel's; the options' tooltip its own text.
+        var events = (EventsManager)managers[typeof(EventsManager)];
+        events.Titre = Blank("TitreEvent", Shared("PanelIntertour").transform).AddComponent<TextMeshProUGUI>();
+        events.Description = Blank("DescriptionEvent", Shared("PanelIntertour").transform).AddComponent<TextMeshProUGUI>();
+        events.Illustration = Blank("IllustrationEvent", Shared("PanelIntertour").transform).AddComponent<Image>();
+        var bulle = Blank("Text", Shared("infobulle").transform).AddComponent<TextMeshProUGUI>();
+        foreach (var choice in new[] { "BtnA", "BtnB", "BtnC" }) Widget<EventChoice>(Shared(choice)).Description = bulle;
         Widget<OperationUIBtn>(Shared("cartoucheHQ"));
         new GameObject("CheatCodes").AddComponent<CheatCodes>();
+        // The settings' resolutions (one size, the screen's own), its translated title; the menu's link; the credits' speed.
+        var resolution = Widget<SetResolution>("Res1280x720", Shared("ToggleRes").transform);
+        resolution.resolWidth = 1280;
+        resolution.resolHeight = 720;
+        Widget<SetResolution>("ResDefault", Shared("ToggleRes").transform).setTodefault = true;
+        var titreSettings = Blank("TitreSettings", Shared("PanelSettings").transform).AddComponent<I18nTextTranslator>();
+        titreSettings.TextId = "settings";
+        titreSettings.zoneTexte = titreSettings.gameObject.AddComponent<TextMeshProUGUI>();
+        Widget<InternetLink>("BtnDiscord", Shared("PanelMenu").transform).link = "https://discord.com/";
+        ((DisplayCredits)managers[typeof(DisplayCredits)]).verticalMovement = 200;
+        // The menu's start-up popups: an ad now and then, a popup from the third run.
+        Blank("Marketing", Shared("PanelMenu").transform).AddComponent<Marketing>();
+        Blank("RandomDisplayAtStart", Shared("PanelMenu").transform).AddComponent<RandomDisplayAtStart>();
+        // The wiki: its button (tooltip, cursor), its ten categories and their panels, two entries; an entry of the actions wiki; a trait's tooltip.
+        var btnWiki = Widget<WikiSetUp>("BtnWiki", canvas).gameObject;
+        btnWiki.AddComponent<UIButtonsBasics>();
+        var bulleWiki = btnWiki.AddComponent<UIBtnsInfobulle>();
+        bulleWiki.InfobulleValue = "wiki";
+        bulleWiki.Description = bulle;
+        var wikiManager = Shared("PanelWiki").AddComponent<WikiManager>();
+        ownBlanks.Add(wikiManager.transform);
+        foreach (var entree in new[] { "kessel", "isole" }) Widget<WikiBtn>("WikiBtn_" + entree, wikiManager.transform).txtDescription = entree;
+        var aide = Widget<BtnWikiActions>("WikiActionBlitz", Shared("PanelWikiActions").transform);
+        aide.txttitre = "blitz";
+        aide.txtaide = "wikiblitz";
+        aide.illustration = Blank("IllustrationAide", Shared("PanelWikiActions").transform).AddComponent<Image>();
+        var trait = Widget<UiTooltip>("TraitIsole", Shared("PanelOperation").transform);
+        trait.titre = "isole";
+        trait.description = "isole_descr";
+        // The PBEM game's name is the text that its input field shows.
+        var pbem = (PBEMManager)managers[typeof(PBEMManager)];
+        pbem.GameNameInputField = (TMP_InputField)Component(Shared("GameNameInputField"), typeof(TMP_InputField));
+        pbem.GameName = (TextMeshProUGUI)pbem.GameNameInputField.textComponent;
 
         var armeesAxe = new GameObject("ArmeesAxe").transform;
         var armeesRusses = new GameObject("ArmeesRusses").transform;
@@ -150,7 +208,29 @@ public static class GameScene
             command.tag = "CommandOnMap";
             command.AddComponent<MapCommandDisplay>().GA = hq;
             if (hq == oem.GA_FINLANDE) shared["CommandFinland"] = command;
+            // Its cartouche: opens its panel, and on hover shows its operations.
+            var cartouche = Blank("Cartouche", hq.transform);
+            cartouche.tag = "HQ";
+            cartouche.AddComponent<SpriteRenderer>();
+            var btn = cartouche.AddComponent<OperationBtn>();
+            btn.operation = hq;
+            btn.nom = hq.nom;
+            cartouche.AddComponent<GrowWhenHoverHQ>().HQ = hq;
         }
+        // The map's widgets: zoom, the jump to Finland, the edge scrollers, the layer buttons, the towns, the barbarity counter.
+        Widget<ZoomBtnManager>("BtnZoomIn", canvas).zoomfactor = -1;
+        Widget<ZoomBtnManager>("BtnZoomOut", canvas).zoomfactor = 1;
+        Widget<ZoomFinlande>("BtnZoomFinlande", canvas).zoomfactor = 3;
+        foreach (var direction in new[] { "up", "down", "left", "right" }) Blank("MapScroll_" + direction, canvas).AddComponent<MapScroll>().scrolldirection = direction;
+        ((ShowHideCommandOnMap)managers[typeof(ShowHideCommandOnMap)]).BtnHideShow = (Button)Component(Blank("BtnCommandOnMap", canvas), typeof(Button));
+        ((BtnDisplayUnitsOnMap)managers[typeof(BtnDisplayUnitsOnMap)]).BtnHideShow = (Button)Component(Blank("BtnUnitsOnMap", canvas), typeof(Button));
+        Widget<HideShowMeteo>("BtnMeteoOnMap", canvas);
+        Widget<HideShowOperationsOnMap>("BtnOperationsOnMap", canvas);
+        Widget<HideShowTowns>("BtnTownsOnMap", canvas);
+        foreach (var town in new[] { "Leningrad", "Moscou", "Kiev" }) Blank(town, canvas).tag = "city";
+        Blank("Barbarie", canvas).AddComponent<UpdateBarbarie>();
+        var operations = nextTurn.OperationList.GetComponentsInChildren<OperationStats>(true);
+        foreach (var o in operations) o.gameObject.AddComponent<GrowWhenHover>();
         var ia = (Ia_Russ)managers[typeof(Ia_Russ)];
         ia.HQBRIANSK = oem.FRONT_BRIANSK;
         ia.HQGASUDWEST = oem.FRONT_SW;
@@ -159,11 +239,25 @@ public static class GameScene
         ia.ObjectOperationToulaSud = oem.ToulaParSud.gameObject;
         ia.ObjectOperationMojaisk = oem.Mojaisk.gameObject;
         ia.ObjectOperationMoscouSud = oem.MoscouSud.gameObject;
+        // The operation the tutorial has the player open first.
+        oem.RoutedeMinsk.gameObject.AddComponent<BtnOperationTuto>();
+        // The operations on the map show the clickable cursor.
+        foreach (var o in operations) o.gameObject.AddComponent<WorldBtnBasics>();
 
         // Every reference left unassigned gets its blank object, then what starts hidden is hidden.
         for (int i = 0; i < Host.Objects.Count; i++)
             foreach (var c in Host.Objects[i].GetComponents<Component>())
                 Fill(c);
+        // The operations' weather icons and unit flags carry the tags the map's layer buttons look for.
+        foreach (var o in operations)
+        {
+            foreach (var icon in new[] { o.iconeBoue, o.iconePluie, o.iconeNeige, o.iconeHot, o.iconeExtremCold }) icon.tag = "MeteoOnMap";
+            o.iconeShowUnits.tag = o.iconeShowUnitsB.tag = "UnitsOnMap";
+        }
+        // The wiki's panels and circles, the names of the towns and HQs on the map carry the tags their scripts look for.
+        foreach (var f in typeof(WikiManager).GetFields().Where(f => f.FieldType == typeof(GameObject))) ((GameObject)f.GetValue(wikiManager)).tag = "WikiRightPanel";
+        foreach (var f in typeof(MenuManager).GetFields().Where(f => f.FieldType == typeof(TextMeshPro))) ((TextMeshPro)f.GetValue(managers[typeof(MenuManager)])).tag = "NomVille";
+        foreach (var b in wikiManager.GetComponentsInChildren<WikiBtn>()) b.DrawnCircle.tag = "Drawncircle";
         foreach (var name in HiddenAtStart) if (shared.TryGetValue(name, out var g)) g.SetActive(false);
     }
 
@@ -197,10 +291,16 @@ public static class GameScene
 
     static GameObject Prefab(string name, Type[] scripts)
     {
-        var g = Blank(name, null);
+        var g = Blank(PrefabAssets.TryGetValue(name, out var asset) ? asset : name, null);
         g.tag = PrefabTags.TryGetValue(name, out var tag) ? tag : name.StartsWith("BtnAAR") && name != "BtnAAR" ? "AARToClean" : "IconesToClean";
         Component(g, typeof(Button));
         foreach (var t in scripts) g.AddComponent(t);
+        // The ferry prefab's own crossing, Odessa to Sebastopol (the panel sets the Leningrad one).
+        if (g.GetComponent<Ferry>() is Ferry ferry) { ferry.Destination = "Sebastopol"; ferry.nom = "FerrySebastopol"; }
+        // The operation type each of the three front-line prefabs launches.
+        if (g.GetComponent<SetOperationType>() is SetOperationType opType) opType.newOpType = name == "BtnKesselOpe" ? "kessel" : name == "BtnAssautOpe" ? "assaut" : "percee";
+        // An action button's tooltip on hover: the action's title and description.
+        if (g.tag == "IconesToClean" && name != "BtnAAR" && name != "BtnDefilAAR") { var tip = g.AddComponent<UiTooltip>(); tip.titre = name; tip.description = name + "_descr"; }
         ownBlanks.Add(g.transform);
         foreach (var c in g.GetComponents<Component>()) Fill(c);
         ownBlanks.Remove(g.transform);

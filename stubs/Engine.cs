@@ -283,6 +283,7 @@ namespace UnityEngine
     public static class Host
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
+        internal static readonly List<GameObject> prefabs = new List<GameObject>();
         internal static readonly List<Object> destroyQueue = new List<Object>();
         static readonly List<Exception> errors = new List<Exception>();
         static long orderCounter;
@@ -308,6 +309,7 @@ namespace UnityEngine
             PlayerPrefs.Reload();
             Time.time = 0;
             QuitRequested = false;
+            Cursor = null;
             OpenedURLs.Clear();
             Input.Reset();
             LoadScene();
@@ -317,6 +319,7 @@ namespace UnityEngine
         {
             foreach (var g in objects.ToList()) g.destroyed = true;
             objects.Clear();
+            prefabs.Clear();
             destroyQueue.Clear();
             PointerOver.Clear();
             reloadPending = false;
@@ -328,10 +331,10 @@ namespace UnityEngine
             ThrowErrors();
         }
 
-        // Takes an object out of the scene to serve as a prefab: it is only seen through Instantiate.
+        // Takes an object out of the scene to serve as a prefab: it is only seen through Instantiate and, as a loaded asset, FindObjectsOfTypeAll.
         public static GameObject MakePrefab(GameObject g)
         {
-            foreach (var t in g.GetComponentsInChildren<Transform>(true)) { t.gameObject.isPrefab = true; objects.Remove(t.gameObject); }
+            foreach (var t in g.GetComponentsInChildren<Transform>(true)) { t.gameObject.isPrefab = true; objects.Remove(t.gameObject); prefabs.Add(t.gameObject); }
             return g;
         }
 

@@ -231,10 +231,11 @@ namespace UnityEngine
             var file = Directory.GetFiles(folder, Path.GetFileName(path) + ".*").FirstOrDefault();
             return file == null ? null : new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
         }
+        // As in Unity, the loaded prefabs too.
         public static Object[] FindObjectsOfTypeAll(Type type)
         {
-            var found = type == typeof(GameObject) ? Host.Live().Cast<object>().ToList()
-                : Host.Live().SelectMany(g => g.GetComponentsInChildren<Component>(true)).Where(type.IsInstanceOfType).Distinct().Cast<object>().ToList();
+            var found = type == typeof(GameObject) ? Host.Live().Concat(Host.prefabs).Cast<object>().ToList()
+                : Host.Live().Concat(Host.prefabs).SelectMany(g => g.GetComponentsInChildren<Component>(true)).Where(type.IsInstanceOfType).Distinct().Cast<object>().ToList();
             var array = Array.CreateInstance(type, found.Count);
             for (int i = 0; i < found.Count; i++) array.SetValue(found[i], i);
             return (Object[])array;

@@ -1654,7 +1654,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesCanons.text = data.AARTypeAxe_DefenseurCanons[idope][j];
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesPanzers.text = data.AARTypeAxe_DefenseurPanzers[idope][j];
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesCohesion.text = data.AARTypeAxe_DefenseurCohesion[idope][j];
-                AAR.GetComponent<AARAssautDatas>().progression.text = data.AARTypeAxe_Progression[idope][j] + "%";
+                AAR.GetComponent<AARAssautDatas>().progression.text = data.AARTypeAxe_Progression[idope][j];
             }
             else if (rapportAARName.Contains("AARattaqueaerodromes"))
             {
@@ -1969,7 +1969,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesCanons.text = data.AARTypeRus_DefenseurCanons[idope][j];
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesPanzers.text = data.AARTypeRus_DefenseurPanzers[idope][j];
                 AAR.GetComponent<AARAssautDatas>().defenseurPertesCohesion.text = data.AARTypeRus_DefenseurCohesion[idope][j];
-                AAR.GetComponent<AARAssautDatas>().progression.text = data.AARTypeRus_Progression[idope][j] + "%";
+                AAR.GetComponent<AARAssautDatas>().progression.text = data.AARTypeRus_Progression[idope][j];
             }
             else if (rapportAARName.Contains("AARattaqueaerodromes"))
             {
