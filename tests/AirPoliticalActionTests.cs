@@ -333,5 +333,4 @@ public class AirPoliticalActionTests : GameTest
         return Panel.ResultatActions.text;
     }
 
-    static OperationStats Operation(string nom) => GameObject.Find(nom).GetComponent<OperationStats>();
 }

@@ -16,12 +16,12 @@ public class CombatActionTests : PanelPlayTest
         Random.InitState(1);
         Do("BtnBlitz");
 
-        Assert.StartsWith(T("txtblitz"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtblitz"), Panel.ResultatActions.text);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
         Assert.Equal("3", Panel.Commandement.text);
         Assert.Equal(4, minsk.GAaxe.AvionsAxeRestants);
         Assert.Equal(1, pz3.ravitaillementEssence);
-        Assert.StartsWith("<color=#CEE3FF>" + T("blitz") + "-" + T("Pz3") + " vs. ", Assert.Single(pz3.ListeTitresActions));
+        Assert.StartsWith("<color=#CEE3FF>" + Text("blitz") + "-" + Text("Pz3") + " vs. ", Assert.Single(pz3.ListeTitresActions));
         Assert.Equal("Pz3", Card<AARAssautDatas>(minsk).attaquantName.text);
     }
 
@@ -34,7 +34,7 @@ public class CombatActionTests : PanelPlayTest
         Random.InitState(1);
         Do("BtnPercee");
 
-        Assert.StartsWith(T("txtpercee"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtpercee"), Panel.ResultatActions.text);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
         Assert.Equal(6, minsk.GAaxe.AvionsAxeRestants);
         Assert.Equal(1, pz3.ravitaillementEssence);
@@ -49,7 +49,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("9e");
         Do("BtnAssaut");
 
-        Assert.StartsWith(T("txtassaut"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtassaut"), Panel.ResultatActions.text);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
         Assert.Equal(1, army.ravitaillementMunitions);
         Assert.Equal("9e", Card<AARAssautDatas>(minsk).attaquantName.text);
@@ -63,7 +63,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("ru18");
         Do("BtnContreAttaque");
 
-        Assert.StartsWith(T("txtassaut"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtassaut"), Panel.ResultatActions.text);
         Assert.Equal(1, prut.GArus.CommandRus);
         Assert.Equal("1", Panel.Commandement.text);
         Assert.Equal(1, army.ravitaillementMunitions);
@@ -79,11 +79,11 @@ public class CombatActionTests : PanelPlayTest
         Play("rus");
         var minsk = Open("RouteDeMinsk");
         Pick(nom);
-        Assert.Equal(T(label), Action("BtnVaguesHumaines").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+        Assert.Equal(Text(label), Action("BtnVaguesHumaines").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
         Do("BtnVaguesHumaines");
 
-        Assert.StartsWith(T(text), Panel.ResultatActions.text);
-        Assert.StartsWith("<color=#CEE3FF>" + T(label) + "-" + T(nom), Panel.Titre.text);
+        Assert.StartsWith(Text(text), Panel.ResultatActions.text);
+        Assert.StartsWith("<color=#CEE3FF>" + Text(label) + "-" + Text(nom), Panel.Titre.text);
         Assert.Equal(2, minsk.GArus.CommandRus);
         Assert.Equal(nom, Card<AARAssautDatas>(minsk).attaquantName.text);
     }
@@ -96,7 +96,7 @@ public class CombatActionTests : PanelPlayTest
         var pz3 = Pick("Pz3");
         Do("BtnInfiltration");
 
-        Assert.StartsWith(T("txtinfiltration"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtinfiltration"), Panel.ResultatActions.text);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
         Assert.Single(pz3.ListeTitresActions);
         Assert.Equal("Pz3", Card<AARinfiltrationDatas>(minsk).attaquantName.text);
@@ -111,8 +111,8 @@ public class CombatActionTests : PanelPlayTest
         Do("BtnReconnaissance");
 
         var seen = minsk.GetListArmeesOperation("rus").Single(a => a.reconnu);
-        Assert.StartsWith(T("txtreco"), Panel.ResultatActions.text);
-        Assert.Contains(T(seen.nom), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtreco"), Panel.ResultatActions.text);
+        Assert.Contains(Text(seen.nom), Panel.ResultatActions.text);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
         Assert.Equal(seen.nom, Card<AARRecoDatas>(minsk).reconnedName.text);
     }
@@ -128,7 +128,7 @@ public class CombatActionTests : PanelPlayTest
         Host.RunSeconds(0.4f);
         Do("BtnCoupdeMain");
 
-        Assert.StartsWith(T("txtcdm1") + T("du") + " " + T("Pz3") + " " + T("txtcdm2"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtcdm1") + Text("du") + " " + Text("Pz3") + " " + Text("txtcdm2"), Panel.ResultatActions.text);
         Assert.Equal(2, minsk.GAaxe.CommandAxe);
         Assert.Equal("Pz3", Card<AARcoupMain>(minsk).attaquantName.text);
     }
@@ -145,7 +145,7 @@ public class CombatActionTests : PanelPlayTest
         int before = minsk.progression;
         Do("BtnRaid");
 
-        Assert.Contains(T("txtraidprofond1") + " " + T("le") + " " + T("Pz3") + " " + T("txtraidprofond2"), Panel.ResultatActions.text);
+        Assert.Contains(Text("txtraidprofond1") + " " + Text("le") + " " + Text("Pz3") + " " + Text("txtraidprofond2"), Panel.ResultatActions.text);
         Assert.True(minsk.progression > before);
         Assert.Equal(0, pz3.ravitaillementEssence);
         Assert.True(Army("9e").alatraine);
@@ -163,7 +163,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("9e");
         Do("BtnProgresser");
 
-        Assert.StartsWith(T("txtraidprofond1") + " " + T("dela") + " " + T("9e"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("txtraidprofond1") + " " + Text("dela") + " " + Text("9e"), Panel.ResultatActions.text);
         Assert.Equal(15, minsk.progression);
         Assert.True(army.Etire);
         Assert.True(Army("4e").alatraine);
@@ -184,7 +184,7 @@ public class CombatActionTests : PanelPlayTest
         Pick("mech16");
         Do(button);
 
-        Assert.Equal(T(text), Panel.ResultatActions.text);
+        Assert.Equal(Text(text), Panel.ResultatActions.text);
         Assert.Equal(type, prut.type);
         Assert.Equal("rus", prut.AttackingSide);
         Assert.Equal(largeur, prut.LargeurFront);
@@ -202,7 +202,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("9e");
         Do("BtnRetranchement");
 
-        Assert.Equal(T("txtretranchementAction"), Panel.ResultatActions.text);
+        Assert.Equal(Text("txtretranchementAction"), Panel.ResultatActions.text);
         Assert.True(army.retranchement);
         Assert.DoesNotContain("BtnRetranchement", Actions);
         Assert.Equal(3, minsk.GAaxe.CommandAxe);
@@ -217,7 +217,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("1ecorpsSept41");
         Do("BtnRepliDef");
 
-        Assert.StartsWith(T("textrepliDefensif") + T("textrepliDefensif2"), Panel.ResultatActions.text);
+        Assert.StartsWith(Text("textrepliDefensif") + Text("textrepliDefensif2"), Panel.ResultatActions.text);
         Assert.Equal(90, leningrad.progression);
         Assert.Equal("90 % ", Panel.ProgressionOperation.text);
         Assert.False(army.flancsExposes);
@@ -233,7 +233,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("6eSept41");
         Do("BtnHerisson");
 
-        Assert.Equal(T("txtherisson"), Panel.ResultatActions.text);
+        Assert.Equal(Text("txtherisson"), Panel.ResultatActions.text);
         Assert.True(army.herisson);
         Assert.True(army.retranchement);
         Assert.DoesNotContain("BtnHerisson", Actions);
@@ -249,7 +249,7 @@ public class CombatActionTests : PanelPlayTest
         var army = Pick("ru42");
         Do("BtnDefenseProfondeur");
 
-        Assert.Equal(T("txtdefenseprofondeur"), Panel.ResultatActions.text);
+        Assert.Equal(Text("txtdefenseprofondeur"), Panel.ResultatActions.text);
         Assert.True(army.defenseProfondeur);
         Assert.DoesNotContain("BtnDefenseProfondeur", Actions);
         Assert.Equal(2, siege.GArus.CommandRus);
@@ -267,7 +267,7 @@ public class CombatActionTests : PanelPlayTest
         Pick("9e");
         Do("BtnAmenagerKessel");
 
-        Assert.Equal(T("txtamenagerkessel"), Panel.ResultatActions.text);
+        Assert.Equal(Text("txtamenagerkessel"), Panel.ResultatActions.text);
         Assert.True(army.retranchement);
         Assert.False(army.flancsExposes);
         Assert.DoesNotContain("BtnAmenagerKessel", Actions);
@@ -321,7 +321,7 @@ public class CombatActionTests : PanelPlayTest
         minsk.GAaxe.CommandAxe = 0;
         Pick("4e");
         Assert.Empty(Actions);
-        Assert.Equal(T("noMoreCommandPoints"), Panel.TxtTitreDroite.text);
+        Assert.Equal(Text("noMoreCommandPoints"), Panel.TxtTitreDroite.text);
     }
 
     [Fact]
@@ -339,7 +339,7 @@ public class CombatActionTests : PanelPlayTest
         Assert.Equal("100 % ", Panel.ProgressionOperation.text);
         Pick("Pz3");
         Assert.Equal(new[] { "BtnJournal" }, Actions);
-        Assert.Equal(T("operationfinie"), Panel.TxtTitreDroite.text);
+        Assert.Equal(Text("operationfinie"), Panel.TxtTitreDroite.text);
     }
 
     [Fact]
@@ -352,11 +352,11 @@ public class CombatActionTests : PanelPlayTest
         Do("BtnBlitz");
         Host.RunSeconds(0.4f);
         int before = minsk.progression;
-        Assert.Equal(T("frontrenverse"), Action("BtnPercee").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+        Assert.Equal(Text("frontrenverse"), Action("BtnPercee").GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
         Do("BtnPercee");
 
-        Assert.StartsWith(T("txtattaquefrontrenverse"), Panel.ResultatActions.text);
-        Assert.StartsWith("<color=#CEE3FF>" + T("frontrenverse") + "-" + T("Pz3"), Panel.Titre.text);
+        Assert.StartsWith(Text("txtattaquefrontrenverse"), Panel.ResultatActions.text);
+        Assert.StartsWith("<color=#CEE3FF>" + Text("frontrenverse") + "-" + Text("Pz3"), Panel.Titre.text);
         Assert.Equal(before, minsk.progression);
     }
 
@@ -376,8 +376,8 @@ public class CombatActionTests : PanelPlayTest
         Random.InitState(2);                            // the fleet's shell draws the last of Pz4's hit list: its tank
         Do("BtnBlitz");
 
-        Assert.Contains(T("txtFlotteBaltiqueDonneDuCanon"), Panel.ResultatActions.text);
-        Assert.Contains(T("victoirepyrhus"), Panel.ResultatActions.text);
+        Assert.Contains(Text("txtFlotteBaltiqueDonneDuCanon"), Panel.ResultatActions.text);
+        Assert.Contains(Text("victoirepyrhus"), Panel.ResultatActions.text);
         Assert.Equal((0, 0), (pz4.panzers, mech12.panzers));
         Assert.Equal(("", ""), (pz4.operation, mech12.operation));
     }

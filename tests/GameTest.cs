@@ -26,6 +26,10 @@ public abstract class GameTest : IDisposable
     }
 
     protected static GameObject Find(string name) => GameObject.Find(name);
+    protected static ArmyStats Army(string nom) => Find(nom).GetComponent<ArmyStats>();
+    protected static OperationStats Operation(string nom) => Find(nom).GetComponent<OperationStats>();
+    // A text as the game shows it (I18n is internal to the scripts).
+    protected static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
 
     public void Dispose()
     {

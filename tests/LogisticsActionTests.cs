@@ -10,8 +10,6 @@ public class LogisticsActionTests : GameTest
 {
     static OperationPanelConfiguration Panel => OperationPanelConfiguration.manager;
     static string Result => Panel.ResultatActions.text;
-    static ArmyStats Army(string nom) => Find(nom).GetComponent<ArmyStats>();
-    static OperationStats Ope(string nom) => Find(nom).GetComponent<OperationStats>();
 
     // Launch_axe / Launch_rus -> the scenario -> Launch, then the opening events answered.
     static void Play(string camp, int scenario = 1)
@@ -64,7 +62,6 @@ public class LogisticsActionTests : GameTest
         }
     }
 
-    static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
 
     [Fact]
     public void RefitByRailSpendsATrainAndBringsTheArmyBackToStrength()
@@ -72,14 +69,14 @@ public class LogisticsActionTests : GameTest
         Play("axe");
         var army = Army("11e");
         army.manpower -= 2;
-        Ope("GARoum").RenfortsManpower = 2;
+        Operation("GARoum").RenfortsManpower = 2;
 
         Host.Click(Offered<Refit>("AcrossThePrut", "11e"));
 
         Assert.StartsWith(Text("txtrestauration"), Result);
-        Assert.Equal((8, 6, 1), (army.manpower, army.cohesion, Ope("GARoum").CurrentRavitailAxe));
-        Assert.Equal((0, 2), (Ope("GARoum").RenfortsManpower, Ope("AcrossThePrut").CurrentMaxRavitalLocalAxe));
-        Assert.Equal(1, Ope("GARoum").CommandAxe);
+        Assert.Equal((8, 6, 1), (army.manpower, army.cohesion, Operation("GARoum").CurrentRavitailAxe));
+        Assert.Equal((0, 2), (Operation("GARoum").RenfortsManpower, Operation("AcrossThePrut").CurrentMaxRavitalLocalAxe));
+        Assert.Equal(1, Operation("GARoum").CommandAxe);
         Assert.NotNull(Card<AARRetranchementDatas>(army));
         Assert.Single(army.ListeTitresActions);
     }
@@ -90,8 +87,8 @@ public class LogisticsActionTests : GameTest
         Play("axe");
         var army = Army("11e");
         army.manpower -= 4;
-        Ope("GARoum").RenfortsManpower = 4;
-        Ope("GARoum").CurrentRavitailAxe = 0;
+        Operation("GARoum").RenfortsManpower = 4;
+        Operation("GARoum").CurrentRavitailAxe = 0;
 
         var refit = Offered<RefitCamion>("AcrossThePrut", "11e");
         Assert.Equal("18", refit.CamionsNecessaires.text);
@@ -99,7 +96,7 @@ public class LogisticsActionTests : GameTest
 
         Assert.StartsWith(Text("txtrestauration"), Result);
         Assert.Equal((8, 6), (army.manpower, army.cohesion));
-        Assert.Equal((2, 0, 1), (Ope("GARoum").CamionsAxeRestants, Ope("GARoum").CurrentRavitailAxe, Ope("GARoum").CommandAxe));
+        Assert.Equal((2, 0, 1), (Operation("GARoum").CamionsAxeRestants, Operation("GARoum").CurrentRavitailAxe, Operation("GARoum").CommandAxe));
         Assert.NotNull(Card<AARRetranchementDatas>(army));
     }
 
@@ -115,7 +112,7 @@ public class LogisticsActionTests : GameTest
         Host.Click(supply);
 
         Assert.StartsWith(Text("txtravitaillementMunitions"), Result);
-        Assert.Equal((2, 90, 3), (army.ravitaillementMunitions, Ope("GACentre").CamionsAxeRestants, Ope("GACentre").CommandAxe));
+        Assert.Equal((2, 90, 3), (army.ravitaillementMunitions, Operation("GACentre").CamionsAxeRestants, Operation("GACentre").CommandAxe));
         Assert.Contains(Text("ravitaillementMunitions"), Card<AARRetranchementDatas>(army).title.text);
     }
 
@@ -131,7 +128,7 @@ public class LogisticsActionTests : GameTest
         Host.Click(supply);
 
         Assert.StartsWith(Text("txtravitaillementEscence"), Result);
-        Assert.Equal((2, 93, 3), (army.ravitaillementEssence, Ope("GACentre").CamionsAxeRestants, Ope("GACentre").CommandAxe));
+        Assert.Equal((2, 93, 3), (army.ravitaillementEssence, Operation("GACentre").CamionsAxeRestants, Operation("GACentre").CommandAxe));
         Assert.Contains(Text("ravitaillementEscence"), Card<AARRetranchementDatas>(army).title.text);
     }
 
@@ -149,7 +146,7 @@ public class LogisticsActionTests : GameTest
 
         Assert.Equal(Text("txtravitaillementAerien"), Result);
         Assert.Equal((1, 2), (army.ravitaillementEssence, army.ravitaillementMunitions));
-        Assert.Equal((3, 6, 3), (Ope("GACentre").AvionsAxeRestants, Ope("GACentre").AvionsAxe, Ope("GACentre").CommandAxe));
+        Assert.Equal((3, 6, 3), (Operation("GACentre").AvionsAxeRestants, Operation("GACentre").AvionsAxe, Operation("GACentre").CommandAxe));
         Assert.Equal("-0", Card<AARravitaillementaerien>(army).pertesavions.text);
     }
 
@@ -163,7 +160,7 @@ public class LogisticsActionTests : GameTest
 
         Assert.Equal(Text("txtreserve"), Result);
         Assert.True(army.reserve);
-        Assert.Equal(3, Ope("GACentre").CommandAxe);
+        Assert.Equal(3, Operation("GACentre").CommandAxe);
         Assert.True(GameObject.FindGameObjectsWithTag("IconesArmees").Select(b => b.GetComponent<BtnArmy>()).Single(b => b.nom == "9e").Reserve.activeSelf);
         Assert.Contains(GameObject.FindGameObjectsWithTag("IconesToClean"), b => b.GetComponent<MonterAuFront>() != null);
         Assert.NotNull(Card<AARRetranchementDatas>(army));
@@ -181,7 +178,7 @@ public class LogisticsActionTests : GameTest
         Host.Click(up);
 
         Assert.Equal(Text("txtmonteraufront"), Result);
-        Assert.Equal((false, 1, 3), (army.reserve, army.ravitaillementEssence, Ope("GACentre").CommandAxe));
+        Assert.Equal((false, 1, 3), (army.reserve, army.ravitaillementEssence, Operation("GACentre").CommandAxe));
         Assert.NotNull(Card<AARRetranchementDatas>(army));
     }
 
@@ -199,7 +196,7 @@ public class LogisticsActionTests : GameTest
         Assert.Equal(Text("txtaffecterAutreOpe"), Result);
         Assert.Equal(("BalticOffensive1", true), (army.operation, army.pinned));
         Assert.DoesNotContain("9e", ArmiesShown());
-        Assert.Equal((4, 3, 3), (Ope("GACentre").CurrentRavitailAxe, Ope("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Ope("GACentre").CommandAxe));
+        Assert.Equal((4, 3, 3), (Operation("GACentre").CurrentRavitailAxe, Operation("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Operation("GACentre").CommandAxe));
         Assert.Equal(Text("BalticOffensive1"), Card<AARaffecterFront>(army).Destination.text);
     }
 
@@ -215,7 +212,7 @@ public class LogisticsActionTests : GameTest
         Assert.Equal(Text("txtreservestrategique"), Result);
         Assert.Equal(("GACentre", false, false), (army.operation, army.reserve, army.pinned));
         Assert.DoesNotContain("9e", ArmiesShown());
-        Assert.Equal((4, 3, 3), (Ope("GACentre").CurrentRavitailAxe, Ope("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Ope("GACentre").CommandAxe));
+        Assert.Equal((4, 3, 3), (Operation("GACentre").CurrentRavitailAxe, Operation("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Operation("GACentre").CommandAxe));
         Assert.Equal(Text("GACentre"), Card<AARaffecterFront>(army).Destination.text);
     }
 
@@ -225,7 +222,7 @@ public class LogisticsActionTests : GameTest
         Play("axe");
         var army = Army("9e");
         army.reserve = true;
-        Ope("GACentre").CurrentRavitailAxe = 0;
+        Operation("GACentre").CurrentRavitailAxe = 0;
 
         var march = Offered<ReserveStrategiqueAPatte>("RouteDeMinsk", "9e");
         Assert.Equal("0", march.TxtNbreCamions.text);
@@ -233,7 +230,7 @@ public class LogisticsActionTests : GameTest
 
         Assert.Equal(Text("txtreservestrategique"), Result);
         Assert.Equal(("GACentre", 1, true, true), (army.operation, army.fatigue, army.pinned, army.Etire));
-        Assert.Equal((4, 3), (Ope("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Ope("GACentre").CommandAxe));
+        Assert.Equal((4, 3), (Operation("RouteDeMinsk").CurrentMaxRavitalLocalAxe, Operation("GACentre").CommandAxe));
         Assert.Equal(Text("GACentre"), Card<AARaffecterFront>(army).Destination.text);
     }
 
@@ -249,7 +246,7 @@ public class LogisticsActionTests : GameTest
 
         Assert.Equal(Text("txtmonteraufrontRails"), Result);
         Assert.Equal(("RouteDeMinsk", true), (army.operation, army.reserve));
-        Assert.Equal((4, 4, 3), (Ope("GACentre").CurrentRavitailAxe, Ope("GACentre").CurrentMaxRavitalLocalAxe, Ope("GACentre").CommandAxe));
+        Assert.Equal((4, 4, 3), (Operation("GACentre").CurrentRavitailAxe, Operation("GACentre").CurrentMaxRavitalLocalAxe, Operation("GACentre").CommandAxe));
         Assert.Equal(Text("RouteDeMinsk"), Card<AARaffecterFront>(army).Destination.text);
     }
 
@@ -258,14 +255,14 @@ public class LogisticsActionTests : GameTest
     {
         Play("rus", 2);
         var army = Army("Armeecotiere");
-        int command = Ope("FRONTSouth").CommandRus;
+        int command = Operation("FRONTSouth").CommandRus;
 
         Host.Click(Offered<Ferry>("SiegeOdessa", "Armeecotiere"));
 
         Assert.Equal(Text("txtFerrySebastopol"), Result);
         Assert.Equal(("Sebastopol", true), (army.operation, army.pinned));
         Assert.DoesNotContain("Armeecotiere", ArmiesShown());
-        Assert.Equal(command - 1, Ope("FRONTSouth").CommandRus);
+        Assert.Equal(command - 1, Operation("FRONTSouth").CommandRus);
         Assert.Equal(Text("Sebastopol"), Card<AARaffecterFront>(army).Destination.text);
     }
 
@@ -285,7 +282,7 @@ public class LogisticsActionTests : GameTest
         Assert.Equal(new[] { 6, 6, 4, 3 }, corps.Select(c => Army(c).manpower + Army(c).panzers + Army(c).canons + Army(c).camions));
         Assert.Subset(ArmiesShown().ToHashSet(), corps.ToHashSet());
         Assert.DoesNotContain("Pz1", ArmiesShown());
-        Assert.Equal(2, Ope("GASud").CommandAxe);
+        Assert.Equal(2, Operation("GASud").CommandAxe);
         Assert.NotNull(Card<AARsplit>(pz1));
     }
 
@@ -345,7 +342,7 @@ public class LogisticsActionTests : GameTest
         Host.Click(supply);
 
         Assert.Contains(Text(text), Result);
-        Assert.Equal((2, armyTrucks, poolTrucks), (Army("Pz3").ravitaillementEssence, Army("Pz3").camions, Ope("GACentre").CamionsAxe));
+        Assert.Equal((2, armyTrucks, poolTrucks), (Army("Pz3").ravitaillementEssence, Army("Pz3").camions, Operation("GACentre").CamionsAxe));
     }
 
     [Fact]
@@ -359,7 +356,7 @@ public class LogisticsActionTests : GameTest
         Host.Click(supply);
 
         Assert.Equal(Text("txtravitaillementAerien") + Text("txtravitaillementAerienPocket") + Text("txtravitaillementAerienAvionsAbattus") + "1", Result);
-        Assert.Equal((4, 1, 3, 5), (Army("Pz3").cohesion, Army("Pz3").ravitaillementEssence, Ope("GACentre").AvionsAxeRestants, Ope("GACentre").AvionsAxe));
+        Assert.Equal((4, 1, 3, 5), (Army("Pz3").cohesion, Army("Pz3").ravitaillementEssence, Operation("GACentre").AvionsAxeRestants, Operation("GACentre").AvionsAxe));
     }
 
     [Fact]
@@ -382,7 +379,7 @@ public class LogisticsActionTests : GameTest
 
         Host.Click(GameObject.FindGameObjectsWithTag("IconesToClean").Select(b => b.GetComponent<ChangerOperation>()).First(c => c != null && c.nvelleOpe == "BalticOffensive1"));
 
-        var flanked = Assert.Single(Ope("BalticOffensive1").GetListArmeesAuFront("rus"), a => a.flancsExposes);
+        var flanked = Assert.Single(Operation("BalticOffensive1").GetListArmeesAuFront("rus"), a => a.flancsExposes);
         Assert.EndsWith(Text("txtdeboulersurFlancs") + " " + Text(flanked.nom) + " " + Text("txtgagneFlancsMenaces"), Result);
         Assert.Equal(("BalticOffensive1", false), (Army("Pz3").operation, Army("Pz3").pinned));
     }

@@ -25,7 +25,6 @@ public abstract class PanelPlayTest : GameTest
         return Find(operation).GetComponent<OperationStats>();
     }
 
-    protected static ArmyStats Army(string nom) => Find(nom).GetComponent<ArmyStats>();
 
     protected static string[] Armies => GameObject.FindGameObjectsWithTag("IconesArmees").Select(b => b.GetComponent<BtnArmy>().nom).ToArray();
 
@@ -41,7 +40,6 @@ public abstract class PanelPlayTest : GameTest
 
     protected static void Do(string prefab) => Host.Click(Action(prefab));
 
-    protected static string T(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
 }
 
 public class OperationPanelTests : PanelPlayTest
@@ -53,8 +51,8 @@ public class OperationPanelTests : PanelPlayTest
         var crimee = Open("Crimee");
 
         Assert.NotNull(Find("PanelOperation"));
-        Assert.Equal(T("Crimee") + " - 5%", Panel.Titre.text);
-        Assert.Equal(T("Crimee_etap0_axe"), Panel.Description.text);
+        Assert.Equal(Text("Crimee") + " - 5%", Panel.Titre.text);
+        Assert.Equal(Text("Crimee_etap0_axe"), Panel.Description.text);
         Assert.Same(crimee.Image_etap0, Panel.illustration.sprite);
         Assert.True(Panel.CartoucheFortifications.activeSelf);
         Assert.False(Panel.CartoucheRiviere.activeSelf);
@@ -63,16 +61,16 @@ public class OperationPanelTests : PanelPlayTest
 
         Pick("ru51");
         Host.Click(Panel.BtnReloadinfosOpe);            // back to the operation's infos
-        Assert.Equal(T("Crimee") + " - 5%", Panel.Titre.text);
+        Assert.Equal(Text("Crimee") + " - 5%", Panel.Titre.text);
         Assert.False(Panel.ReloadinfosOpe.activeSelf);
 
         Host.Click(Panel.cartoucheHQ);
-        Assert.Equal(T("GASud"), Panel.Titre.text);
+        Assert.Equal(Text("GASud"), Panel.Titre.text);
         Assert.False(Panel.cartoucheHQ.activeSelf);
 
         Host.Click(NavigationManager.manager.Cancel);
         Host.Mouse(Find("GACentre").GetComponentInChildren<OperationBtn>().gameObject, "OnMouseDown");     // an army group's cartouche on the map
-        Assert.Equal(T("GACentre"), Panel.Titre.text);
+        Assert.Equal(Text("GACentre"), Panel.Titre.text);
         Assert.Equal(new[] { "42ecorps", "SD102" }, Armies);
     }
 
@@ -83,7 +81,7 @@ public class OperationPanelTests : PanelPlayTest
         Open("RoutedeViazma");
 
         Pick("Pz3Sept41");
-        Assert.Equal(T("Pz3Sept41"), Panel.Titre.text);
+        Assert.Equal(Text("Pz3Sept41"), Panel.Titre.text);
         Assert.Equal(("6/6", "4/4", "2"), (Panel.NbrePanzers.text, Panel.NbreManpower.text, Panel.NbreEssence.text));
         Assert.Equal((Panel.EtoilePleine, Panel.EtoileVide, Panel.Veteran), (Panel.etoile3.sprite, Panel.etoile4.sprite, Panel.ValeurTroupe.sprite));
         Assert.Equal(new[] { "BtnBlitz", "BtnPercee", "BtnInfiltration", "BtnReconnaissance", "BtnReserve", "BtnBombarder", "BtnWikiActions" }, Actions);
@@ -91,14 +89,14 @@ public class OperationPanelTests : PanelPlayTest
         Pick("ru33");                                   // an enemy army held in reserve: its strength is not known
         Assert.Equal((" ? ", " ? "), (Panel.NbreManpower.text, Panel.NbreMunitions.text));
         Assert.True(Panel.CartoucheReserve.activeSelf);
-        Assert.Equal(T("reserve"), Panel.CartoucheReserve.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
+        Assert.Equal(Text("reserve"), Panel.CartoucheReserve.GetComponentInChildren<TMPro.TextMeshProUGUI>().text);
         Assert.Equal(new[] { "BtnBombAerien", "BtnRecoAerien", "BtnInterdiction", "BtnWikiActions" }, Actions);
 
         Host.Click(Panel.BtnReloadinfosOpe);
         Host.Click(Panel.cartoucheHQ);
         Pick("42ecorps");                               // an army of the army group's own reserve
         Assert.Equal(new[] { "BtnMonterFrontRail", "BtnMonterFrontRail", "BtnAffecterAutreOpe", "BtnAffecterAutreOpe", "BtnWikiActions" }, Actions);
-        Assert.Equal(new[] { T("RoutedeViazma"), T("VersOrel") },
+        Assert.Equal(new[] { Text("RoutedeViazma"), Text("VersOrel") },
             GameObject.FindGameObjectsWithTag("IconesToClean").Select(a => a.GetComponent<AffecterFrontRail>()).Where(a => a != null).Select(a => a.NomOpe.text));
     }
 
@@ -129,7 +127,7 @@ public class OperationPanelTests : PanelPlayTest
         Assert.False(Panel.PanelTooltip.activeSelf);
         Host.Frames(25);
         Assert.True(Panel.PanelTooltip.activeSelf);
-        Assert.Equal((T("BtnAssaut"), T("BtnAssaut_descr")), (Panel.TitreTooltip.text, Panel.TexteTooltip.text));
+        Assert.Equal((Text("BtnAssaut"), Text("BtnAssaut_descr")), (Panel.TitreTooltip.text, Panel.TexteTooltip.text));
         Host.Pointer(assaut, "OnPointerExit");
         Assert.False(Panel.PanelTooltip.activeSelf);
     }
@@ -148,7 +146,7 @@ public class OperationPanelTests : PanelPlayTest
         Assert.All(minsk.ListeRapportsVisuelsRus, card => Assert.True(card.activeInHierarchy && card.transform.parent == Panel.PanelAAR.transform));
         var reports = GameObject.FindGameObjectsWithTag("IconesToClean").Select(r => r.GetComponent<ShowAAR>()).ToArray();
         Assert.Equal(minsk.ListeTitresACtionsIa, reports.Select(r => r.BtnLabel.text));
-        Assert.Equal(T("afteractionreports"), Panel.TxtTitreDroite.text);
+        Assert.Equal(Text("afteractionreports"), Panel.TxtTitreDroite.text);
 
         Host.Click(reports[0]);
         Assert.Equal((minsk.ListeTitresACtionsIa[0], minsk.ListeTexteActionsIa[0]), (Panel.Titre.text, Panel.ResultatActions.text));

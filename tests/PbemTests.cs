@@ -5,7 +5,6 @@ using Xunit;
 
 public class PbemTests : GameTest
 {
-    static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
 
     string Folder => Path.Combine(dataPath, "PBEM");
 

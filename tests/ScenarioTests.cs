@@ -4,7 +4,6 @@ using Xunit;
 
 public class ScenarioTests : GameTest
 {
-    static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
 
     [Theory]
     [InlineData(1, "axe", "BARBAROSSA", 0, "Pz3", "RouteDeMinsk", 45)]

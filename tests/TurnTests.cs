@@ -9,9 +9,6 @@ public abstract class TurnPlayTest : GameTest
     protected static EventsManager Events => EventsManager.manager;
     protected static NextTurn Turn => NextTurn.nexturn;
     protected static bool Shown(Component c) => c.gameObject.activeInHierarchy;
-    protected static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
-    protected static OperationStats Operation(string nom) => Find(nom).GetComponent<OperationStats>();
-    protected static ArmyStats Army(string nom) => Find(nom).GetComponent<ArmyStats>();
 
     protected void Launch(string choix)
     {
