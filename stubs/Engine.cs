@@ -41,7 +41,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool isPrefab;
-        bool activeSelfValue = true;
+        internal bool activeSelfValue = true;
         public string tag = "Untagged";
         public Transform transform { get; }
 
@@ -535,7 +535,7 @@ namespace UnityEngine
         static GameObject CopyTree(GameObject src, Dictionary<Object, Object> map)
         {
             var copy = new GameObject(src.name + (map.Count == 0 ? "(Clone)" : ""), src.transform is RectTransform) { tag = src.tag };
-            copy.SetActiveSilently(src.activeSelf);
+            copy.activeSelfValue = src.activeSelf;
             copy.transform.localPosition = src.transform.localPosition;
             copy.transform.localScale = src.transform.localScale;
             map[src] = copy;
@@ -558,11 +558,9 @@ namespace UnityEngine
             for (var t = src.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.DeclaringType.Assembly == typeof(Component).Assembly && f.DeclaringType != src.GetType() && !f.DeclaringType.IsSubclassOf(typeof(Behaviour))) continue;
                     if (typeof(Delegate).IsAssignableFrom(f.FieldType) || f.Name == "coroutines") continue;
                     f.SetValue(dst, CopyValue(f.GetValue(src), map));
                 }
-            if (dst is Behaviour b) { b.enabledCalled = false; b.awoken = false; b.started = false; }
         }
 
         static object CopyValue(object v, Dictionary<Object, Object> map)
@@ -591,11 +589,5 @@ namespace UnityEngine
                 if (g.activeInHierarchy) Wake(c);
             foreach (var child in g.transform.children.ToList()) WakeTree(child.gameObject);
         }
-
-        internal static void SetActiveSilently(this GameObject g, bool value)
-        {
-            if (g.activeSelf != value) typeof(GameObject).GetField("activeSelfValue", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(g, value);
-        }
-
     }
 }
