@@ -332,7 +332,7 @@ public static class GameScene
         bool widget = own != null && !managers.ContainsValue(owner);
         if (widget && t == typeof(Button) && buttonFields == 1) return own;
         if (widget && typeof(TMP_Text).IsAssignableFrom(t) && OwnLabels.Contains(f.Name)) return own.GetComponentInChildren<TextMeshProUGUI>();
-        if (widget && t == typeof(GameObject) && Prefabs.ContainsKey(f.Name) == false && f.Name == "Me") return owner.gameObject;
+        if (widget && t == typeof(GameObject) && f.Name == "Me") return owner.gameObject;
         if (t == typeof(GameObject) && Prefabs.TryGetValue(f.Name, out var scripts))
         {
             if (!shared.TryGetValue("prefab:" + f.Name, out var p)) shared["prefab:" + f.Name] = p = Prefab(f.Name, scripts);
