@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -30,6 +31,19 @@ public abstract class GameTest : IDisposable
     protected static OperationStats Operation(string nom) => Find(nom).GetComponent<OperationStats>();
     // A text as the game shows it (I18n is internal to the scripts).
     protected static string Text(string key) => (string)typeof(Univers).Assembly.GetType("I18n").GetMethod("DisplayText").Invoke(null, new object[] { key });
+
+    // The Axis half-turn of a hot-seat game: Go, the first event answered, Pz3's blitz on the road to Minsk, the turn ended.
+    protected static void PlayTheAxisHotSeatHalfTurn()
+    {
+        Host.Click(NextTurn.nexturn.HotseatAxe.GetComponent<HotseatAxe>().BtnGo);
+        Host.Click(EventsManager.manager.BtnA);
+        Host.Mouse(Find("RouteDeMinsk"), "OnMouseDown");
+        Host.Click(GameObject.FindGameObjectsWithTag("IconesArmees").First(b => b.GetComponent<BtnArmy>().statsArmee.nom == "Pz3"));
+        Host.Click(GameObject.FindGameObjectsWithTag("IconesToClean").First(a => a.GetComponent<Blitz>() != null));
+        Host.Click(NavigationManager.manager.Cancel);
+        Host.Pointer(NextTurn.nexturn.BtnNextturn.gameObject, "OnPointerDown");
+        Host.RunSeconds(2);
+    }
 
     public void Dispose()
     {

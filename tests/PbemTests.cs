@@ -18,15 +18,8 @@ public class PbemTests : GameTest
         pbem.GameNameInputField.text = name;
         Host.Click(pbem.GoOn);
         Host.Click(SelectionsManager.setup.Launch);
-        Host.Click(NextTurn.nexturn.HotseatAxe.GetComponent<HotseatAxe>().BtnGo);
-        Host.Click(EventsManager.manager.BtnA);
-        Host.Mouse(Find("RouteDeMinsk"), "OnMouseDown");
-        Host.Click(GameObject.FindGameObjectsWithTag("IconesArmees").First(b => b.GetComponent<BtnArmy>().statsArmee.nom == "Pz3"));
-        Host.Click(GameObject.FindGameObjectsWithTag("IconesToClean").First(a => a.GetComponent<Blitz>() != null));
-        Host.Click(NavigationManager.manager.Cancel);
         // Ending the turn saves the game and hands its folder to the OS opener: an exception there fails the gesture.
-        Host.Pointer(NextTurn.nexturn.BtnNextturn.gameObject, "OnPointerDown");
-        Host.RunSeconds(2);
+        PlayTheAxisHotSeatHalfTurn();
     }
 
     [Fact]

@@ -64,14 +64,7 @@ public class SaveTests : GameTest
         Random.InitState(5);
         Host.Click(Find("Launch_hotseat"));
         Host.Click(SelectionsManager.setup.Launch);
-        Host.Click(NextTurn.nexturn.HotseatAxe.GetComponent<HotseatAxe>().BtnGo);
-        Host.Click(EventsManager.manager.BtnA);
-        Host.Mouse(Find("RouteDeMinsk"), "OnMouseDown");
-        Host.Click(GameObject.FindGameObjectsWithTag("IconesArmees").First(b => b.GetComponent<BtnArmy>().statsArmee.nom == "Pz3"));
-        Host.Click(GameObject.FindGameObjectsWithTag("IconesToClean").First(a => a.GetComponent<Blitz>() != null));
-        Host.Click(NavigationManager.manager.Cancel);
-        Host.Pointer(NextTurn.nexturn.BtnNextturn.gameObject, "OnPointerDown");
-        Host.RunSeconds(2);
+        PlayTheAxisHotSeatHalfTurn();
         SaveFromTheSettings();
         var first = SavedFields();
         Assert.NotEmpty(JsonSerializer.Deserialize<List<string>[]>(first["AARTypeAxe"]).SelectMany(l => l));
