@@ -33,7 +33,7 @@ public static class GameScene
     {
         "PanelChoix", "PanelPBEM", "PanelOperation", "PanelAAR", "PanelSettings", "PanelWiki", "PanelWikiActions",
         "HotseatAxe", "HotseatRus", "PanelFondu", "PanelIntertour", "PanelTuto", "ToggleRes", "LoadGame", "GoOn",
-        "infobulle", "PanelTooltip",
+        "infobulle", "PanelTooltip", "Minimap",
         "BalanceNeutral", "BalanceProAxe", "BalanceProAxeHeavy", "BalanceProSoviet", "BalanceProSovietHeavy", "ad1", "ad2", "ad3",
     };
 
@@ -248,12 +248,22 @@ public static class GameScene
         for (int i = 0; i < Host.Objects.Count; i++)
             foreach (var c in Host.Objects[i].GetComponents<Component>())
                 Fill(c);
-        // The operations' weather icons and unit flags carry the tags the map's layer buttons look for.
+        // The operations' weather icons and unit flags carry the tags the map's layer buttons look for; their front lines show testCartes's sprite.
+        var cartes = (testCartes)managers[typeof(testCartes)];
         foreach (var o in operations)
         {
             foreach (var icon in new[] { o.iconeBoue, o.iconePluie, o.iconeNeige, o.iconeHot, o.iconeExtremCold }) icon.tag = "MeteoOnMap";
-            o.iconeShowUnits.tag = o.iconeShowUnitsB.tag = "UnitsOnMap";
+            foreach (var line in new[] { o.Front, o.Assaut, o.Percee, o.Kessel }) line.GetComponent<SpriteRenderer>().sprite = cartes.FrontClaire;
+            // The minimap's highlight shows only while a move to the operation is hovered.
+            o.operationHighlight.SetActive(false);
         }
+        // The unit flags of the operations and HQs start hidden: only the layer button shows them.
+        foreach (var o in operations.Concat(nextTurn.GAList.GetComponentsInChildren<OperationStats>(true)).Concat(nextTurn.FrontList.GetComponentsInChildren<OperationStats>(true)))
+            foreach (var flag in new[] { o.iconeShowUnits, o.iconeShowUnitsB })
+            {
+                flag.tag = "UnitsOnMap";
+                flag.SetActive(false);
+            }
         // The wiki's panels and circles, the names of the towns and HQs on the map carry the tags their scripts look for.
         foreach (var f in typeof(WikiManager).GetFields().Where(f => f.FieldType == typeof(GameObject))) ((GameObject)f.GetValue(wikiManager)).tag = "WikiRightPanel";
         foreach (var f in typeof(MenuManager).GetFields().Where(f => f.FieldType == typeof(TextMeshPro))) ((TextMeshPro)f.GetValue(managers[typeof(MenuManager)])).tag = "NomVille";

@@ -89,14 +89,16 @@ public class LogisticsActionTests : GameTest
         army.manpower -= 4;
         Operation("GARoum").RenfortsManpower = 4;
         Operation("GARoum").CurrentRavitailAxe = 0;
+        Operation("GARoum").CamionsAxeRestants = 30;
+        Operation("AcrossThePrut").boue = true; // the mud: a dearer refit (24), a tenth of it lost on the way (2), the truck the army lost replaced (1)
 
         var refit = Offered<RefitCamion>("AcrossThePrut", "11e");
-        Assert.Equal("18", refit.CamionsNecessaires.text);
+        Assert.Equal("24", refit.CamionsNecessaires.text);
         Host.Click(refit);
 
         Assert.StartsWith(Text("txtrestauration"), Result);
         Assert.Equal((8, 6), (army.manpower, army.cohesion));
-        Assert.Equal((2, 0, 1), (Operation("GARoum").CamionsAxeRestants, Operation("GARoum").CurrentRavitailAxe, Operation("GARoum").CommandAxe));
+        Assert.Equal((3, 0, 1), (Operation("GARoum").CamionsAxeRestants, Operation("GARoum").CurrentRavitailAxe, Operation("GARoum").CommandAxe));
         Assert.NotNull(Card<AARRetranchementDatas>(army));
     }
 
@@ -303,6 +305,7 @@ public class LogisticsActionTests : GameTest
     [InlineData("GARoum.CurrentRavitailAxe=0", "AcrossThePrut", "11e", "BtnRefitCamion", false)]
     [InlineData("GARoum.CurrentRavitailAxe=0 11e.manpower=4 GARoum.CamionsAxeRestants=17", "AcrossThePrut", "11e", "BtnRefitCamion", false)]
     [InlineData("GARoum.CurrentRavitailAxe=0 11e.manpower=4 GARoum.CamionsAxeRestants=18", "AcrossThePrut", "11e", "BtnRefitCamion", true)]
+    [InlineData("FRONTOuest.CurrentRavitailRus=0 ru20.manpower=4 FRONTOuest.CamionsRusRestants=10", "PushMojaisk", "ru20", "BtnRefitCamion", false, "rus", 3)]
     [InlineData("GACentre.CommandAxe=0", "RouteDeMinsk", "9e", "BtnReserve", false)]
     [InlineData("9e.reserve=true", "RouteDeMinsk", "9e", "BtnReserve", false)]
     [InlineData("9e.reserve=true 9e.pinned=true", "RouteDeMinsk", "9e", "BtnMonterFront", false)]
@@ -343,6 +346,8 @@ public class LogisticsActionTests : GameTest
 
         Assert.Contains(Text(text), Result);
         Assert.Equal((2, armyTrucks, poolTrucks), (Army("Pz3").ravitaillementEssence, Army("Pz3").camions, Operation("GACentre").CamionsAxe));
+        Assert.Equal(poolTrucks - int.Parse(cost), Operation("GACentre").CamionsAxeRestants); // the cost shown, and what the weather lost
+
     }
 
     [Fact]

@@ -67,13 +67,19 @@ public class MapTests : TurnPlayTest
         Assert.Equal(1, minsk.iconeHot.transform.localScale.x);
         Assert.Equal(1, minsk.transform.localScale.x);
         Assert.Equal(0.1f, Find("Kiev").transform.localScale.x);
-        Assert.False(minsk.iconeShowUnits.activeSelf);
+
+        // The unit flags: none on the map at a scenario-3 launch until the layer button is clicked.
+        Restart();
+        Launch("axe", 3);
+        AnswerEvents();
+        var push = Operation("PushMojaisk");
+        Assert.Empty(GameObject.FindGameObjectsWithTag("UnitsOnMap"));
         Host.Click(Find("BtnUnitsOnMap"));
-        var flags = minsk.iconeShowUnits.GetComponent<LocalOBSetUp>();
-        Assert.True(minsk.iconeShowUnits.activeSelf);
+        var flags = push.iconeShowUnits.GetComponent<LocalOBSetUp>();
+        Assert.True(push.iconeShowUnits.activeSelf);
         Assert.Equal(flags.AxeArmyFlag, flags.FlagAxe1.GetComponent<SpriteRenderer>().sprite);
         Host.Click(Find("BtnUnitsOnMap"));
-        Assert.False(minsk.iconeShowUnits.activeSelf);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("UnitsOnMap"));
     }
 
     [Fact]

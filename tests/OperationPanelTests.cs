@@ -109,7 +109,6 @@ public class OperationPanelTests : PanelPlayTest
         var move = Action("BtnAffecterAutreOpe");
         var destination = Find(move.GetComponent<ChangerOperation>().nvelleOpe).GetComponent<OperationStats>();
 
-        Host.Pointer(move, "OnPointerExit");
         Assert.False(Panel.Minimap.activeSelf);
         Assert.False(destination.operationHighlight.activeSelf);
         Host.Pointer(move, "OnPointerEnter");

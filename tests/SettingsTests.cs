@@ -148,9 +148,11 @@ public class SettingsTests : GameTest
     public void TheMapStyleChangesAndIsKeptAfterARestart()
     {
         var cartes = testCartes.manager;
+        var front = Operation("RouteDeMinsk").Front.GetComponent<SpriteRenderer>();
         Host.Click(cartes.BtnTesterCartes);
         Assert.Same(cartes.CarteB, cartes.Carte.sprite);
         Assert.Equal("CarteB", PlayerPrefs.GetString("Carte"));
+        Assert.Same(cartes.FrontFonce, front.sprite);
 
         Restart();
         Assert.Same(testCartes.manager.CarteB, testCartes.manager.Carte.sprite);
@@ -164,6 +166,7 @@ public class SettingsTests : GameTest
         Host.Click(cartes.BtnTesterCartes);
         Host.Click(cartes.BtnTesterCartes);
         Assert.Same(cartes.CarteC, cartes.Carte.sprite);
+        Assert.Same(cartes.FrontClaire, Operation("RouteDeMinsk").Front.GetComponent<SpriteRenderer>().sprite);
         Assert.Same(cartes.CartoucheRusThemeSombre, hq.GetComponent<SpriteRenderer>().sprite);
         Assert.StartsWith("<color=#FFFFFF>Oups", Menu.MoscouTmp.text);
         Host.Click(cartes.BtnTesterCartes);

@@ -10,11 +10,11 @@ public abstract class TurnPlayTest : GameTest
     protected static NextTurn Turn => NextTurn.nexturn;
     protected static bool Shown(Component c) => c.gameObject.activeInHierarchy;
 
-    protected void Launch(string choix)
+    protected void Launch(string choix, int scenario = 1)
     {
         Random.InitState(1);
         Host.Click(Find("Launch_" + choix));
-        Host.Click(SelectionsManager.setup.Scenario1);
+        Host.Click((UnityEngine.UI.Button)typeof(SelectionsManager).GetField("Scenario" + scenario).GetValue(SelectionsManager.setup));
         Host.Click(SelectionsManager.setup.Launch);
     }
 

@@ -3814,7 +3814,7 @@ public class ArmyStats : MonoBehaviour
 
                 if (Attaquant.side == "axe")
                 {
-                    Operation.GAaxe.CamionsAxeRestants -= coutSupply;
+                    Operation.GAaxe.CamionsAxeRestants -= PertesSupplyProgression;
                     Operation.GAaxe.CamionsAxe -= PertesSupplyProgression;
 
                     if (Operation.GAaxe.CamionsAxeRestants < 0)
@@ -3830,7 +3830,7 @@ public class ArmyStats : MonoBehaviour
                 }
                 else if (Attaquant.side == "rus")
                 {
-                    Operation.GArus.CamionsRusRestants -= coutSupply;
+                    Operation.GArus.CamionsRusRestants -= PertesSupplyProgression;
                     Operation.GArus.CamionsRus -= PertesSupplyProgression;
 
                     if (Operation.GArus.CamionsRusRestants < 0)
@@ -5161,7 +5161,7 @@ public class ArmyStats : MonoBehaviour
 
             if (Attaquant.side == "axe")
             {
-                Operation.GAaxe.CamionsAxeRestants -= coutSupply;
+                Operation.GAaxe.CamionsAxeRestants -= PertesSupplyProgression;
                 Operation.GAaxe.CamionsAxe -= PertesSupplyProgression;
 
                 if (Operation.GAaxe.CamionsAxeRestants < 0)
@@ -5177,7 +5177,7 @@ public class ArmyStats : MonoBehaviour
             }
             else if (Attaquant.side == "rus")
             {
-                Operation.GArus.CamionsRusRestants -= coutSupply;
+                Operation.GArus.CamionsRusRestants -= PertesSupplyProgression;
                 Operation.GArus.CamionsRus -= PertesSupplyProgression;
 
                 if (Operation.GArus.CamionsRusRestants < 0)

@@ -1849,7 +1849,7 @@ public class OperationPanelConfiguration : MonoBehaviour
                                 //Bouton  liaison au camion depot pour Refit
                                 int CamionsNecessaires = army.CostToSuply(army, operation) * 3;
 
-                                if (CamionsNecessaires <= operation.GAaxe.CamionsAxeRestants)
+                                if (CamionsNecessaires <= (army.side == "axe" ? operation.GAaxe.CamionsAxeRestants : operation.GArus.CamionsRusRestants))
                                 {
                                     if (troupesmax > troupescourantes|| army.fatigue > 0)
                                     {
