@@ -202,7 +202,8 @@ public static class GameScene
         shared["GAList"] = nextTurn.GAList;
         shared["FrontList"] = nextTurn.FrontList;
         // The command points of each army group and front, shown on the map.
-        foreach (var hq in nextTurn.GAList.GetComponentsInChildren<OperationStats>(true).Concat(nextTurn.FrontList.GetComponentsInChildren<OperationStats>(true)))
+        var hqs = nextTurn.GAList.GetComponentsInChildren<OperationStats>(true).Concat(nextTurn.FrontList.GetComponentsInChildren<OperationStats>(true)).ToArray();
+        foreach (var hq in hqs)
         {
             var command = Blank("Command", hq.transform);
             command.tag = "CommandOnMap";
@@ -258,7 +259,7 @@ public static class GameScene
             o.operationHighlight.SetActive(false);
         }
         // The unit flags of the operations and HQs start hidden: only the layer button shows them.
-        foreach (var o in operations.Concat(nextTurn.GAList.GetComponentsInChildren<OperationStats>(true)).Concat(nextTurn.FrontList.GetComponentsInChildren<OperationStats>(true)))
+        foreach (var o in operations.Concat(hqs))
             foreach (var flag in new[] { o.iconeShowUnits, o.iconeShowUnitsB })
             {
                 flag.tag = "UnitsOnMap";
