@@ -1902,7 +1902,7 @@ public class OperationEventManager : MonoBehaviour
                 {
                     SendArmiesToOtherOperation (operation, Orel, false, false, true);
                 }
-                else if (Toula.gameObject.activeInHierarchy && Orel.progression < 100)
+                else if (Toula.gameObject.activeInHierarchy && Toula.progression < 100)
                 {
                     SendArmiesToOtherOperation (operation, Toula, false, false, true);
                 }
@@ -1914,7 +1914,7 @@ public class OperationEventManager : MonoBehaviour
                 {
                     SendArmiesToOtherOperation (operation, Rostov, false, false, true);
                 }
-                else if (RostovFromKharkov.gameObject.activeInHierarchy && Rostov.progression < 100 && Rostov.progression == 0)
+                else if (RostovFromKharkov.gameObject.activeInHierarchy && RostovFromKharkov.progression < 100 && Rostov.progression == 0)
                 {
                     SendArmiesToOtherOperation (operation, RostovFromKharkov, false, false, true);
                 }
@@ -2563,7 +2563,7 @@ public class OperationEventManager : MonoBehaviour
                     TikhvineSvir.progression = 0;
                     SendArmiesToOtherOperation (TikhvineSvir, DegagementLeningrad, false, false, true);
                 }
-                if (TikhvineSvir.gameObject.activeInHierarchy)
+                if (CounterStrikeTikhvine.gameObject.activeInHierarchy)
                 {
                     CounterStrikeTikhvine.progression = 100;
                     SendArmiesToOtherOperation (CounterStrikeTikhvine, DegagementLeningrad, false, false, true);
@@ -3294,7 +3294,7 @@ public class OperationEventManager : MonoBehaviour
                 {
                     SendArmiesToOtherOperation (operation, MoscouNord, false, false, true);
                 }
-                else if(MoscouSud.gameObject.activeInHierarchy && MoscouNord.progression < 100)
+                else if(MoscouSud.gameObject.activeInHierarchy && MoscouSud.progression < 100)
                 {
                     SendArmiesToOtherOperation(operation, MoscouSud, false, false, true);
                 }
