@@ -1633,7 +1633,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARRetranchementDatas>().title.text = "<color=#CEE3FF>" + I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom) + " " + I18n.DisplayText("amenagerkessel") + "</color>";
                 AAR.GetComponent<AARRetranchementDatas>().ImageBtn.sprite = attaquant.GetComponent<ArmyStats>().illustration;
             }
-            else if (rapportAARName.Contains("AARassaut") && attaquant != null)
+            else if (rapportAARName.Contains("AARassaut") && attaquant != null && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 string nomarmy = data.AARTypeAxe_AttaquantName[idope][j];
 
@@ -1712,7 +1712,7 @@ public class SaveGameSystem : MonoBehaviour
 
                 }
             }
-            else if (rapportAARName.Contains("AARbombarder") && attaquant != null)
+            else if (rapportAARName.Contains("AARbombarder") && attaquant != null && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]);
 
@@ -1728,7 +1728,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARbombardement>().title.text = "<color=#CEE3FF>" + I18n.DisplayText("bombarder") + "-" + I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom) + " vs. " + I18n.DisplayText(defenseur.GetComponent<ArmyStats>().nom) + "</color>";
 
             }
-            else if (rapportAARName.Contains("AARcoupdemain") && attaquant != null)
+            else if (rapportAARName.Contains("AARcoupdemain") && attaquant != null && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]);
 
@@ -1760,7 +1760,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARRetranchementDatas>().Attaquant = attaquant.GetComponent<ArmyStats>().nom;
             }
 
-            else if (rapportAARName.Contains("AARinfiltration") && attaquant != null)
+            else if (rapportAARName.Contains("AARinfiltration") && attaquant != null && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]);
 
@@ -1775,7 +1775,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARinfiltrationDatas>().adaptDisplayToSuccess();
             }
 
-            else if (rapportAARName.Contains("AARinterdictionaerienne"))
+            else if (rapportAARName.Contains("AARinterdictionaerienne") && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]);
                 GameObject operationDestination = GameObject.Find(data.AARTypeAxe_OperationDestination[idope][j]);
@@ -1887,7 +1887,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARsplit>().titre.text = "<color=#CEE3FF>" + I18n.DisplayText("splitUnite") + " - " + I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom) + "</color>";
                 AAR.GetComponent<AARsplit>().nomarmy.text = I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom);
             }
-            else if (rapportAARName.Contains("AARsuperioritearerienne"))
+            else if (rapportAARName.Contains("AARsuperioritearerienne") && GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeAxe_DefenseurName[idope][j]);
                 GameObject operationDestination = GameObject.Find(data.AARTypeAxe_OperationDestination[idope][j]);
@@ -1948,7 +1948,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARRetranchementDatas>().title.text = "<color=#CEE3FF>" + I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom) + " " + I18n.DisplayText("amenagerkessel") + "</color>";
                 AAR.GetComponent<AARRetranchementDatas>().ImageBtn.sprite = attaquant.GetComponent<ArmyStats>().illustration;
             }
-            else if (rapportAARName.Contains("AARassaut") && attaquant != null)
+            else if (rapportAARName.Contains("AARassaut") && attaquant != null && GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]) != null)
             {
                 string nomarmy = data.AARTypeRus_AttaquantName[idope][j];
 
@@ -2009,7 +2009,7 @@ public class SaveGameSystem : MonoBehaviour
                     AAR.GetComponent<AARbombardementaerien>().setSprites();
                 }
             }
-            else if (rapportAARName.Contains("AARbombarder") && attaquant != null)
+            else if (rapportAARName.Contains("AARbombarder") && attaquant != null && GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]);
 
@@ -2025,7 +2025,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARbombardement>().title.text = "<color=#CEE3FF>" + I18n.DisplayText("bombarder") + "-" + I18n.DisplayText(attaquant.GetComponent<ArmyStats>().nom) + " vs. " + I18n.DisplayText(defenseur.GetComponent<ArmyStats>().nom) + "</color>";
 
             }
-            else if (rapportAARName.Contains("AARcoupdemain") && attaquant != null)
+            else if (rapportAARName.Contains("AARcoupdemain") && attaquant != null && GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]);
 
@@ -2060,7 +2060,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARRetranchementDatas>().Attaquant = attaquant.GetComponent<ArmyStats>().nom;
             }
 
-            else if (rapportAARName.Contains("AARinfiltration") && attaquant != null)
+            else if (rapportAARName.Contains("AARinfiltration") && attaquant != null && GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]);
 
@@ -2075,7 +2075,7 @@ public class SaveGameSystem : MonoBehaviour
                 AAR.GetComponent<AARinfiltrationDatas>().adaptDisplayToSuccess();
             }
 
-            else if (rapportAARName.Contains("AARinterdictionaerienne"))
+            else if (rapportAARName.Contains("AARinterdictionaerienne") && GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]) != null)
             {
                 GameObject defenseur = GameObject.Find(data.AARTypeRus_DefenseurName[idope][j]);
                 GameObject operationDestination = GameObject.Find(data.AARTypeRus_OperationDestination[idope][j]);
