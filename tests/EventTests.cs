@@ -52,6 +52,22 @@ public class EventTests : TurnPlayTest
         Assert.Equal(Text("GoNextEvent"), Events.TxtBtnB.text);
     }
 
+    // Typhoon A: the centre takes the north's and the south's reinforcements and half their trucks.
+    [Fact]
+    public void TyphoonAGathersTheReinforcementsAndHalfTheTrucksInTheCentre()
+    {
+        Launch("axe");
+        AnswerEvents();
+        var (nord, centre, sud) = (Operation("GANord"), Operation("GACentre"), Operation("GASud"));
+        int canons = nord.RenfortsCanons + centre.RenfortsCanons + sud.RenfortsCanons;
+        int camions = centre.CamionsAxe + nord.CamionsAxe / 2 + sud.CamionsAxe / 2;
+        Events.DisplayEvent("TYPHON");
+
+        Host.Click(Events.BtnA);
+
+        Assert.Equal((canons, camions, camions), (centre.RenfortsCanons, centre.CamionsAxe, centre.CamionsAxeRestants));
+    }
+
     // The Soviet final scores count the Red Army's destroyed armies: two points off when 80% are gone.
     [Theory]
     [InlineData("FINPARTIERUS", true)]

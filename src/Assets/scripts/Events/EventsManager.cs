@@ -441,7 +441,7 @@ public partial class EventsManager : MonoBehaviour
             {
                 GameObject.Find("2e").GetComponent<ArmyStats>().operation = "Gomel";
             }
-            if (GameObject.Find("ru21").GetComponent<ArmyStats>().operation == "RouteDeSmolensk" || GameObject.Find("ru13").GetComponent<ArmyStats>().operation == "FRONTOuest")
+            if (GameObject.Find("ru21").GetComponent<ArmyStats>().operation == "RouteDeSmolensk" || GameObject.Find("ru21").GetComponent<ArmyStats>().operation == "FRONTOuest")
             {
                 GameObject.Find("ru21").GetComponent<ArmyStats>().operation = "Gomel";
             }
@@ -793,9 +793,9 @@ public partial class EventsManager : MonoBehaviour
             OSGAcentre.RenfortsCanons = OSGAcentre.RenfortsCanons + GANord.RenfortsCanons;
             GANord.RenfortsCanons = 0;
 
-            OSGAcentre.RenfortsCanons = OSGAcentre.RenfortsCanons + Mathf.FloorToInt(GASud.CamionsAxe * 0.5f);
+            OSGAcentre.CamionsAxe = OSGAcentre.CamionsAxe + Mathf.FloorToInt(GASud.CamionsAxe * 0.5f);
             GASud.CamionsAxe = Mathf.CeilToInt(GASud.CamionsAxe * 0.5f);
-            OSGAcentre.RenfortsCanons = OSGAcentre.RenfortsCanons + Mathf.FloorToInt(GANord.CamionsAxe * 0.5f);
+            OSGAcentre.CamionsAxe = OSGAcentre.CamionsAxe + Mathf.FloorToInt(GANord.CamionsAxe * 0.5f);
             GANord.CamionsAxe = Mathf.CeilToInt(GANord.CamionsAxe * 0.5f);
 
             GASud.CamionsAxeRestants = GASud.CamionsAxe;
