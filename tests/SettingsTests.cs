@@ -67,6 +67,16 @@ public class SettingsTests : GameTest
     }
 
     [Fact]
+    public void ASavedLanguageWithNoTextsIsReadInEnglish()
+    {
+        PlayerPrefs.SetString("langue", "ES");
+
+        Restart();
+
+        Assert.Equal("Play the Axis", Menu.PlayGermanTmp.text);
+    }
+
+    [Fact]
     public void ResolutionsAreOfferedSetAndWindowedByButtonOrKeyW()
     {
         var screen = (Screen.width, Screen.height);

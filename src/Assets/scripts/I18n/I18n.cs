@@ -21,6 +21,8 @@ class I18n
         if (LangFile == null)
         {
             Debug.LogError("File not found for I18n: Assets/Resources/I18n/" + Lang + ".txt");
+            Lang = "en";
+            LangFile = Resources.Load("I18n/" + Lang);
         }
 
         var Lines = (LangFile as TextAsset).text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
@@ -47,7 +49,7 @@ class I18n
 
         if (DictionaryFile == null)
         {
-            DictionaryFile = Resources.Load("I18n/" + "en") as TextAsset;
+            DictionaryFile = Resources.Load("I18n/" + "en" + fileToAdd) as TextAsset;
         }
 
         if (DictionaryFile == null)
