@@ -248,13 +248,13 @@ public class Ia_Axe : MonoBehaviour
                 {
                     if (PickeArmee.type == "inf" || PickeArmee.type == "cav")
                     {
-                        operation.ListeTexteActionsIa.Add(PickeArmee.ResolveChangerOperation(PickeArmee, operation, "Crimee"));
+                        operation.ListeTexteActionsIa.Add(PickeArmee.ResolveChangerOperation(PickeArmee, operation, OperationEventManager.manager.PrisedeKiev.nom));
                         operation.ListeTitresACtionsIa.Add(I18n.DisplayText("Rapport") + ": " + I18n.DisplayText(PickeArmee.nom) + " " + I18n.DisplayText("affecterAutreOpe") + " " + I18n.DisplayText(OperationEventManager.manager.PrisedeKiev.nom));
                         operation.ListeImagesActionsIa.Add(ImgRavitaill);
                     }
                     else if (PickeArmee.ravitaillementEssence > 0)
                     {
-                        operation.ListeTexteActionsIa.Add(PickeArmee.ResolveChangerOperation(PickeArmee, operation, "Crimee"));
+                        operation.ListeTexteActionsIa.Add(PickeArmee.ResolveChangerOperation(PickeArmee, operation, OperationEventManager.manager.PrisedeKiev.nom));
                         operation.ListeTitresACtionsIa.Add(I18n.DisplayText("Rapport") + ": " + I18n.DisplayText(PickeArmee.nom) + " " + I18n.DisplayText("affecterAutreOpe") + " " + I18n.DisplayText(OperationEventManager.manager.PrisedeKiev.nom));
                         operation.ListeImagesActionsIa.Add(ImgRavitaill);
                     }
