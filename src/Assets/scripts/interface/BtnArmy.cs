@@ -89,6 +89,10 @@ public class BtnArmy : MonoBehaviour
         {
             newColor.a=0.5f;
         }
+        else
+        {
+            newColor.a=1f;
+        }
 
         ThisButton.image.color=newColor;
         if (army.reconnu == true)
@@ -134,10 +138,12 @@ public class BtnArmy : MonoBehaviour
         if (army.herisson == true)
         {
             Herisson.SetActive(true);
+            Entrenched.SetActive(false);
         }
         else if (army.retranchement == true)
         {
             Entrenched.SetActive(true);
+            Herisson.SetActive(false);
         }
         else
         {
