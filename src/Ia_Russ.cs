@@ -348,7 +348,7 @@ public class Ia_Russ : MonoBehaviour
                     {   
                         // rallier la position du front
 
-                        if (ArActive.operation == "RouteDeSmolensk" && OperationEventManager.manager.Orel.gameObject.activeInHierarchy && OperationEventManager.manager.Orel.GetNbreArmeesOperation("russ") < 2)
+                        if (ArActive.operation == "RouteDeSmolensk" && OperationEventManager.manager.Orel.gameObject.activeInHierarchy && OperationEventManager.manager.Orel.GetNbreArmeesOperation("rus") < 2)
                         {
                             operation.ListeTexteActionsIa.Add(ArActive.ResolveChangerOperation(ArActive, operation, "VersOrel"));
                             operation.ListeTitresACtionsIa.Add(I18n.DisplayText("Rapport") + ": " + I18n.DisplayText(ArActive.nom) + " " + I18n.DisplayText("affecterAutreOpe") + " " + I18n.DisplayText(OperationEventManager.manager.Orel.nom));
