@@ -854,7 +854,7 @@ public class OperationStats : MonoBehaviour
 		if (camionduDefenseur > Defenseur.camions) {camionduDefenseur = Defenseur.camions;}
 		Defenseur.camions -= camionduDefenseur;
 		rapport = rapport + I18n.DisplayText("txtinterdiction2") + " " + camionduDefenseur.ToString() + "</color>";
-        OperationPanelConfiguration.manager.Commandement.text = GAaxe.CommandAxe.ToString();
+        OperationPanelConfiguration.manager.Commandement.text = (Defenseur.side == "rus") ? GAaxe.CommandAxe.ToString() : GArus.CommandRus.ToString();
         OperationPanelConfiguration.manager.ShowEnnemyArmyButtons(Defenseur.nom);
 		rapport = rapport + coulFav + I18n.DisplayText("txtinterdiction3") + " " + avionsTouches.ToString() + "</color>";
         if (GAaxe.AvionsAxe < 0) {GAaxe.AvionsAxe = 0;}
