@@ -27,6 +27,23 @@ public class AirPoliticalActionTests : GameTest
         Assert.NotNull(ru3.ListeRapportsVisuels.Last().GetComponent<AARbombardementaerien>());
     }
 
+    // In hot seat, the report of a bombing that destroys its target has no operation to go to.
+    [Fact]
+    public void AHotSeatAirBombingThatDestroysItsTargetStillReports()
+    {
+        Launch("hotseat", 1);
+        Host.Click(NextTurn.nexturn.HotseatAxe.GetComponent<HotseatAxe>().BtnGo);
+        Host.Click(EventsManager.manager.BtnA);
+        var ru3 = Pick("RouteDeMinsk", "ru3");
+        (ru3.manpower, ru3.canons, ru3.panzers) = (1, 0, 0);
+        Random.InitState(1);
+
+        string text = Do<BombardementAerien>();
+
+        Assert.Equal("", ru3.operation);
+        Assert.Contains("txtbombardementaerien", text);
+    }
+
     [Fact]
     public void AirSuperiorityContestsTheAxisSkiesForFivePlanesAndACommand()
     {

@@ -907,7 +907,7 @@ public class ArmyStats : MonoBehaviour
 
             if (nbreArmeesDefAuFront >= Operation.LargeurFront && Defenseur.pinned == false)
             {
-                if (CheckMoral(nbreAttaquesSubies) == false)
+                if (Defenseur.CheckMoral(Defenseur.nbreAttaquesSubies) == false)
                 {
                     Defenseur.pinned = true;
                     resume += I18n.DisplayText("txtpinned");
@@ -1425,7 +1425,8 @@ public class ArmyStats : MonoBehaviour
                         {
                             splitresult += Defenseur.SplitUnit(true);
 
-                            Defenseur.ArmeeSplitee1.kessel = true;
+                            Defenseur = Defenseur.ArmeeSplitee1;
+                            Defenseur.kessel = true;
                             resumetmp += I18n.DisplayText("txtkessel");
                             hasllitUnit = true;
                         }
@@ -5626,7 +5627,7 @@ public class ArmyStats : MonoBehaviour
                             operationStats.GetComponent<OperationStats>().ListeImagesPBEMAxe.Add(Attaquant.GrandeImage);
                         }
                     }
-                    else
+                    else if (Defenseur.operation != "")
                     {
                         GameObject operationStats = GameObject.Find(Defenseur.operation);
                         operationStats.GetComponent<OperationStats>().ListeTextePBEMAxe.Add(rapport);
@@ -5653,7 +5654,7 @@ public class ArmyStats : MonoBehaviour
                             operationStats.GetComponent<OperationStats>().ListeImagesPBEMRus.Add(Attaquant.GrandeImage);
                         }
                     }
-                    else
+                    else if (Defenseur.operation != "")
                     {
                         GameObject operationStats = GameObject.Find(Defenseur.operation);
                         operationStats.GetComponent<OperationStats>().ListeTextePBEMRus.Add(rapport);
