@@ -120,6 +120,10 @@ public class TurnTests : TurnPlayTest
         Army("Pz3").ravitaillementEssence = 0;
         Army("9e").kessel = true;
         Army("9e").cohesion = 1;
+        var arctique = Find("ArmeesAxe").GetComponentsInChildren<ArmyStats>().Where(a => a.operation == "Platinfuchs").ToList();
+        arctique.ForEach(a => a.reserve = true); // none at the front there: its reserves go up, and only its own
+        Army("6e").reserve = true;
+        int renfortsRus = Turn.FrontList.GetComponentsInChildren<OperationStats>().Sum(f => f.RenfortsManpower);
 
         EndTurn();
 
@@ -131,6 +135,9 @@ public class TurnTests : TurnPlayTest
         Assert.Equal("FRONTNordOuest", Army("Gol").operation);
         Assert.Equal("", Army("9e").operation);
         Assert.Equal(0, Army("9e").manpower);
+        Assert.All(arctique, a => Assert.False(a.reserve));
+        Assert.True(Army("6e").reserve);
+        Assert.True(Turn.FrontList.GetComponentsInChildren<OperationStats>().Sum(f => f.RenfortsManpower) > renfortsRus);
     }
 
     [Theory]

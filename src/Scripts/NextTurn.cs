@@ -739,7 +739,7 @@ public class NextTurn : MonoBehaviour
 					{
 						foreach (ArmyStats twi in ListofArmies)
 						{
-							if (twi.reserve == true)
+							if (twi.reserve == true && twi.operation == Ia_operation.nom)
 							{
 								twi.reserve = false;
 							}
@@ -827,7 +827,7 @@ public class NextTurn : MonoBehaviour
 					{
 						foreach (ArmyStats twi in ListofArmiesRus)
 						{
-							if (twi.reserve == true)
+							if (twi.reserve == true && twi.operation == Ia_operation.nom)
 							{
 								twi.reserve = false;
 							}
@@ -887,9 +887,9 @@ public class NextTurn : MonoBehaviour
 			if (Ia_operation != null)
 			{
 				
-				int renfortcanons = UnityEngine.Random.Range(-2, 1);
+				int renfortcanons = UnityEngine.Random.Range(-2, 2);
 				int renfortavions = UnityEngine.Random.Range(-1, 1);
-				int renfortmanpower = UnityEngine.Random.Range(-2, 1);
+				int renfortmanpower = UnityEngine.Random.Range(-2, 2);
 
 				if (Ia_operation.AvionsRus == 0 && Univers.univers.turnNumber>=8)
 				{
@@ -1236,9 +1236,9 @@ public class NextTurn : MonoBehaviour
 
 			if (Ia_operation != null)
 			{
-				int renfortcanons = UnityEngine.Random.Range(-4, 1);
-				int renfortavions = UnityEngine.Random.Range(-4, 1);
-				int renfortmanpower = UnityEngine.Random.Range(-4, 1);
+				int renfortcanons = UnityEngine.Random.Range(-4, 2);
+				int renfortavions = UnityEngine.Random.Range(-4, 2);
+				int renfortmanpower = UnityEngine.Random.Range(-4, 2);
 
 				if (renfortcanons > 0 && Ia_operation.RenfortsCanons < 4)
 				{
@@ -1262,8 +1262,8 @@ public class NextTurn : MonoBehaviour
 		if (EventsManager.manager.ordurhin && EventsManager.manager.totalOrdurhin <= 20)
 		{
 			int ordu = (int)Mathf.Clamp(UnityEngine.Random.Range(-3, 3), 1, 3);
-			int reste1 = (int)Mathf.Clamp(UnityEngine.Random.Range(-2, 1), 0, 1);
-			int reste2 = (int)Mathf.Clamp(UnityEngine.Random.Range(-1, 1), 0, 1);
+			int reste1 = (int)Mathf.Clamp(UnityEngine.Random.Range(-2, 2), 0, 1);
+			int reste2 = (int)Mathf.Clamp(UnityEngine.Random.Range(-1, 2), 0, 1);
 			EventsManager.manager.totalOrdurhin += ordu + reste1 + reste2;
 			OperationEventManager.manager.GACentre.RenfortsManpower += ordu;
 			OperationEventManager.manager.GANord.RenfortsManpower += reste1;
