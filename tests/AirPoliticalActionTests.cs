@@ -270,7 +270,7 @@ public class AirPoliticalActionTests : GameTest
         Assert.Equal((expected + " BtnWikiActions").Split(' '), offered);
     }
 
-    // Issue 5, mend 1: the Soviet air superiority is stored as "rus", the name its readers look for.
+    // The Soviet air superiority is stored as "rus", the name its readers look for.
     [Fact]
     public void SovietAirSuperiorityIsHeldAsRusAndThenNoLongerOffered()
     {

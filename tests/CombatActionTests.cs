@@ -360,7 +360,7 @@ public class CombatActionTests : PanelPlayTest
         Assert.Equal(before, minsk.progression);
     }
 
-    // Issue 5: tanks are "panzers" in the hit lists, the last target of a list can be drawn, the pyrrhic text is translated.
+    // Tanks are "panzers" in the hit lists, the last target of a list can be drawn, the pyrrhic text is translated.
     [Fact]
     public void ABlitzThatWipesOutBothSidesUnderTheFleetGunsIsAPyrrhicVictory()
     {
