@@ -43,18 +43,18 @@ public class Ia_Russ : MonoBehaviour
 
     public void resolveIARuss(OperationStats operation)
     {
-        int NbreArmeesOperationAxe = operation.GetNbreArmeesOperation("rus");
+        int NbreArmeesOperationRuss = operation.GetNbreArmeesOperation("rus");
         operation.GetNbreArmeesAuFront("rus");
-        int NbreArmeesOperationRuss = operation.GetNbreArmeesOperation("axe");
+        int NbreArmeesOperationAxe = operation.GetNbreArmeesOperation("axe");
 
         int NbreArmeesOpeRuss = operation.GArus.GetNbreArmeesOperation("rus");
         List <ArmyStats> ListeArmeesOpeRuss = operation.GArus.GetListArmeesOperation("rus");
 
-        List<ArmyStats> ArmeesAxeEnOperation = operation.GetListArmeesOperation("rus");
+        List<ArmyStats> ArmeesRussesEnOperation = operation.GetListArmeesOperation("rus");
         List<ArmyStats> ArmeesRabesOppTotal = operation.GetListArmeesOperation("axe");
         List<ArmyStats> ArmeesRabesOpp = operation.GetListArmeesAttaquables("axe");
 
-        ArmyStats ArActive = operation.PickArmyInList(ArmeesAxeEnOperation);
+        ArmyStats ArActive = operation.PickArmyInList(ArmeesRussesEnOperation);
         ArmyStats ATgResolActive = operation.PickArmyInList(ArmeesRabesOppTotal);
       
         operation.ListeTexteActionsIa = new List<string>();
@@ -78,31 +78,31 @@ public class Ia_Russ : MonoBehaviour
             }
         }
         
-        int CommandEnAllemagneConsomme = operation.GArus.CommandRus;
+        int CommandRusConsomme = operation.GArus.CommandRus;
 
         if (nbreCommandRUSSOccupéAutreOperation > 1)
         {
-            CommandEnAllemagneConsomme -= 1;
+            CommandRusConsomme -= 1;
         }
 
-        while (CommandEnAllemagneConsomme > 0)
+        while (CommandRusConsomme > 0)
         {
-            CommandEnAllemagneConsomme -= 1;
+            CommandRusConsomme -= 1;
             if (Univers.univers.turnNumber <= 2)
             {
-                ArmeesAxeEnOperation = operation.GetListMechOperation("rus");
-                if (ArmeesAxeEnOperation.Count <= 0)
+                ArmeesRussesEnOperation = operation.GetListMechOperation("rus");
+                if (ArmeesRussesEnOperation.Count <= 0)
                 {
-                    ArmeesAxeEnOperation = operation.GetListArmeesOperation("rus");
+                    ArmeesRussesEnOperation = operation.GetListArmeesOperation("rus");
                 }
             }
             else 
             {
-                ArmeesAxeEnOperation = operation.GetListArmeesOperation("rus");
+                ArmeesRussesEnOperation = operation.GetListArmeesOperation("rus");
             }
 
             ArmeesRabesOppTotal = operation.GetListArmeesOperation("axe");
-            ArActive = operation.PickArmyInList(ArmeesAxeEnOperation);
+            ArActive = operation.PickArmyInList(ArmeesRussesEnOperation);
             ATgResolActive = operation.PickArmyInList(ArmeesRabesOppTotal);
             ListeArmeesOpeRuss = operation.GArus.GetListArmeesOperation("rus");
             
@@ -182,7 +182,7 @@ public class Ia_Russ : MonoBehaviour
 
                 //Route de smolensk 
                 if (NbreArmeesOpeRuss > 0
-                    && NbreArmeesOperationAxe <= 1
+                    && NbreArmeesOperationRuss <= 1
                     && operation.nom == "RouteDeSmolensk"
                     && operation.CurrentRavitailRus > 0
                     && operation.GArus.RavitailRus > 0
@@ -221,7 +221,7 @@ public class Ia_Russ : MonoBehaviour
                 }
                 // --------------  Reinforcement  ----------
 
-                else if (NbreArmeesOperationAxe <= 1
+                else if (NbreArmeesOperationRuss <= 1
                     && NbreArmeesOpeRuss > 0   
                     && operation.CurrentRavitailRus > 0
                     && operation.GArus.RavitailRus > 0
@@ -240,7 +240,7 @@ public class Ia_Russ : MonoBehaviour
                         }
                     }
                 }
-                else if (NbreArmeesOperationAxe <= 0
+                else if (NbreArmeesOperationRuss <= 0
                     && NbreArmeesOpeRuss > 0
                     && operation.CurrentRavitailRus > 0
                     && operation.GArus.RavitailRus > 0
@@ -259,7 +259,7 @@ public class Ia_Russ : MonoBehaviour
                 }
 
                 else if (NbreArmeesOpeRuss > 2
-                    && NbreArmeesOperationAxe <= 4
+                    && NbreArmeesOperationRuss <= 4
                     && operation.nom == "RouteDeSmolensk"
                     && operation.CurrentRavitailRus > 0
                     && operation.GArus.RavitailRus > 0
@@ -281,15 +281,15 @@ public class Ia_Russ : MonoBehaviour
 
                 else if (operation.aerialSuperiority != "rus"
                     && operation.GArus.AvionsRusRestants >= 5                                                                       /*Air Assault*/
-                    && NbreArmeesOperationRuss > 0
-                    && NbreArmeesOperationAxe > 0)
+                    && NbreArmeesOperationAxe > 0
+                    && NbreArmeesOperationRuss > 0)
                 {
                     operation.ListeTexteActionsIa.Add(operation.ResolveSuperioriteArienne("rus", ATgResolActive));
                     operation.ListeTitresACtionsIa.Add(I18n.DisplayText("Rapport") + ": " + I18n.DisplayText("superioriteaerienne"));
                     operation.ListeImagesActionsIa.Add(ImgSupAerienne);
                 }
                 else if (operation.GArus.AvionsRusRestants >= 5                                                                       /*Air Assault*/
-                    && NbreArmeesOperationRuss > 4)
+                    && NbreArmeesOperationAxe > 4)
                 {
                     
                     if(Random.Range(1, 10) <= 5)
@@ -539,7 +539,7 @@ public class Ia_Russ : MonoBehaviour
                                 operation.ListeTexteActionsIa.Add(ArActive.ResolveCoupDeMain(ArActive, ATgResolActive, operation));
                                 operation.ListeTitresACtionsIa.Add(I18n.DisplayText("Rapport") + ": " + I18n.DisplayText("coupdemain") + " " + I18n.DisplayText(ArActive.nom) + " Vs. " + I18n.DisplayText(ATgResolActive.nom));
                                 operation.ListeImagesActionsIa.Add(ImgCoupmain);
-                                CommandEnAllemagneConsomme--;
+                                CommandRusConsomme--;
                             }                           
                         }
                         else if (ArActive.type == "cav"
@@ -555,7 +555,7 @@ public class Ia_Russ : MonoBehaviour
 
                         //bombardementaerien
                         else if (operation.GArus.AvionsRusRestants >= 5                                                                       /*Air Assault*/
-                            && NbreArmeesOperationRuss > 0
+                            && NbreArmeesOperationAxe > 0
                             && ATgResolActive != null)
                         {
                             operation.ListeTexteActionsIa.Add(ATgResolActive.ResolveBombardementAerien(ATgResolActive, operation));
