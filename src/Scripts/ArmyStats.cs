@@ -647,7 +647,7 @@ public class ArmyStats : MonoBehaviour
         string titre = "";
         string splitresult = I18n.DisplayText("txtdesorgasplit");
         bool isAttaqueFrontRenversee = false;
-        bool hasllitUnit = false;
+        bool hasSplitUnit = false;
 
         if (typeAttaque == "blitz")
         {
@@ -933,7 +933,7 @@ public class ArmyStats : MonoBehaviour
                     Defenseur.kessel = true;
                     resume += I18n.DisplayText("txtkessel");
                     
-                    hasllitUnit = true;
+                    hasSplitUnit = true;
                 }
                 else
                 {
@@ -1421,14 +1421,14 @@ public class ArmyStats : MonoBehaviour
                 {
                     if(Defenseur.kessel == false)
                     {
-                        if (Defenseur.splitable == true && hasllitUnit == false)
+                        if (Defenseur.splitable == true && hasSplitUnit == false)
                         {
                             splitresult += Defenseur.SplitUnit(true);
 
                             Defenseur = Defenseur.ArmeeSplitee1;
                             Defenseur.kessel = true;
                             resumetmp += I18n.DisplayText("txtkessel");
-                            hasllitUnit = true;
+                            hasSplitUnit = true;
                         }
                         else
                         {
@@ -1791,12 +1791,12 @@ public class ArmyStats : MonoBehaviour
             {
                 la = I18n.DisplayText("Le");
             }
-            if (Defenseur.splitable == true && hasllitUnit == false)
+            if (Defenseur.splitable == true && hasSplitUnit == false)
             {
                 splitresult += Defenseur.SplitUnit(true);
                 resume += "<b>" + la + " " + I18n.DisplayText(Defenseur.nom) + " " + I18n.DisplayText("defenseurDeroute") + "</b>";
                 Defenseur.ArmeeSplitee1.canons = 0;
-                hasllitUnit = true;
+                hasSplitUnit = true;
             }
             else
             {
@@ -1902,11 +1902,11 @@ public class ArmyStats : MonoBehaviour
         }
         if (SectionPertesDef != "")
         {
-            if (Defenseur.side == "axe" && hasllitUnit == false)
+            if (Defenseur.side == "axe" && hasSplitUnit == false)
             {
                 SectionPertesDef = "<color=#CEE3FF><b>" + I18n.DisplayText("PertesAxe") + SectionPertesDef + "</b></color>";
             }
-            else if(Defenseur.side == "axe" && hasllitUnit != false)
+            else if(Defenseur.side == "axe" && hasSplitUnit != false)
             {
                 SectionPertesDef = "<color=#CEE3FF><b>" + I18n.DisplayText("PertesAxe") + splitresult + "</b></color>";
             }
@@ -5330,7 +5330,7 @@ public class ArmyStats : MonoBehaviour
             VisualAAR.GetComponent<AARsplit>().Attaquant = this.nom;
 
             int ah = 10;
-            bool hasllit = false;
+            bool hasSplit = false;
             int capaciteFull;
             int nbreArmees = ListeArmeesSplitees.Count();
 
@@ -5403,9 +5403,9 @@ public class ArmyStats : MonoBehaviour
                 armee.isole = this.isole;
                 //traits negatifs
                 armee.fatigue = this.fatigue;
-                if (!hasllit && this.kessel) //Une seule section de l'armée splittée peut rester dans le kessel
+                if (!hasSplit && this.kessel) //Une seule section de l'armée splittée peut rester dans le kessel
                 {
-                    hasllit = true;
+                    hasSplit = true;
                     armee.kessel = this.kessel;
                 }
                 else if (allinkessel && this.kessel)
