@@ -52,7 +52,7 @@ public class SaveGameSystem : MonoBehaviour
             LoadOperations(data);
             FirstTurnPBEMSovietEvents();
 
-            (NextTurn.nexturn.DateMap as TMP_Text).text = Univers.univers.ListeDate[Univers.univers.turnNumber];
+            NextTurn.nexturn.DateMap.text = Univers.univers.ListeDate[Univers.univers.turnNumber];
             testCartes.manager.CheckAndSetMapStyles();
         }
         else
@@ -2206,7 +2206,7 @@ public class SaveGameSystem : MonoBehaviour
 
     public void FirstTurnPBEMSovietEvents()
     {
-        (NextTurn.nexturn.DatePanel as TMP_Text).text = Univers.univers.ListeDate[Univers.univers.turnNumber];
+        NextTurn.nexturn.DatePanel.text = Univers.univers.ListeDate[Univers.univers.turnNumber];
 
         if (ScenarioSetUp.setup.selectedScenario == "contreOffensiveMoscou" || ScenarioSetUp.setup.selectedScenario == "winteroffensive")
         {

@@ -319,7 +319,7 @@ public class ArmyStats : MonoBehaviour
 
         if (operation.AttackingSide == army.side)
         {
-            costToSupply *= (1 + (int)operation.progression / 100);
+            costToSupply *= (1 + operation.progression / 100);
         }
 
         if (army.isole)

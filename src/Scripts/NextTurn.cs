@@ -1261,9 +1261,9 @@ public class NextTurn : MonoBehaviour
 
 		if (EventsManager.manager.ordurhin && EventsManager.manager.totalOrdurhin <= 20)
 		{
-			int ordu = (int)Mathf.Clamp(UnityEngine.Random.Range(-3, 3), 1, 3);
-			int reste1 = (int)Mathf.Clamp(UnityEngine.Random.Range(-2, 2), 0, 1);
-			int reste2 = (int)Mathf.Clamp(UnityEngine.Random.Range(-1, 2), 0, 1);
+			int ordu = Mathf.Clamp(UnityEngine.Random.Range(-3, 3), 1, 3);
+			int reste1 = Mathf.Clamp(UnityEngine.Random.Range(-2, 2), 0, 1);
+			int reste2 = Mathf.Clamp(UnityEngine.Random.Range(-1, 2), 0, 1);
 			EventsManager.manager.totalOrdurhin += ordu + reste1 + reste2;
 			OperationEventManager.manager.GACentre.RenfortsManpower += ordu;
 			OperationEventManager.manager.GANord.RenfortsManpower += reste1;
