@@ -299,7 +299,7 @@ public class ScenarioSetUp : MonoBehaviour {
         DifficultyRussianCohesionBonus = 1;
         //bonus de cohesion pour toutes les armées soviétiques
         foreach(ArmyStats rusArmy in GameObject.Find("ArmeesRusses").GetComponentsInChildren<ArmyStats>()){
-            rusArmy.cohesion++;
+            rusArmy.cohesion += DifficultyRussianCohesionBonus;
             if(rusArmy.cohesion > 6)
                 rusArmy.cohesion = 6;
         }
@@ -363,7 +363,7 @@ public class ScenarioSetUp : MonoBehaviour {
         DifficultyRussianCohesionBonus = 2;
         //bonus de cohesion pour toutes les armées soviétiques
         foreach(ArmyStats rusArmy in GameObject.Find("ArmeesRusses").GetComponentsInChildren<ArmyStats>()){
-            rusArmy.cohesion += 2;
+            rusArmy.cohesion += DifficultyRussianCohesionBonus;
             if(rusArmy.cohesion > 6)
                 rusArmy.cohesion = 6;
         }
