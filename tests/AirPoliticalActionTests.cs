@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// D3: the air actions, the Soviet political actions, artillery, the army's log and the actions wiki, each
+// The air actions, the Soviet political actions, artillery, the army's log and the actions wiki, each
 // through the button OperationPanelConfiguration makes for it.
 public class AirPoliticalActionTests : GameTest
 {

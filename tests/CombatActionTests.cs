@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// D3: each combat or defence action, its button clicked for an army picked on an operation opened from the map.
+// Each combat or defence action, its button clicked for an army picked on an operation opened from the map.
 public class CombatActionTests : PanelPlayTest
 {
     static T Card<T>(OperationStats operation) where T : Component => operation.ListeRapportsVisuelsAxe.Concat(operation.ListeRapportsVisuelsRus).Select(c => c.GetComponent<T>()).Single(c => c != null);

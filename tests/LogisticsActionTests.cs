@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// D3, the supply and move actions: a scenario launched from the menu, an operation opened on the map, an army
+// The supply and move actions: a scenario launched from the menu, an operation opened on the map, an army
 // picked, the action's button clicked -> its script's Do -> the Resolve method of ArmyStats.
 public class LogisticsActionTests : GameTest
 {
