@@ -58,7 +58,6 @@ public class NextTurn : MonoBehaviour
 
 	void followupChangeTurn()
 	{
-		bool Tuto = Univers.univers.Tutoriel;
 
 		if (!Univers.univers.HotSeat)
 		{

@@ -158,7 +158,6 @@ public class Ia_Axe : MonoBehaviour
     public void resolveIAAxe(OperationStats operation)
     {
         int nbreArmeesNonPinned = operation.GetNbreArmeesOperation("axe");
-        int nbreArmeesAuFront = operation.GetNbreArmeesAuFront("axe");
         int nbrearmeesrus = operation.GetNbreArmeesOperation("rus");
         int nbreArmeesRavAxe = operation.GAaxe.GetNbreArmeesOperation("axe");
         List<ArmyStats> listArmeesRavAxe = operation.GAaxe.GetListArmeesOperation("axe");
@@ -279,7 +278,6 @@ public class Ia_Axe : MonoBehaviour
                 //Ia Nouveau mécanisme de percées
                 if (operation.type == "lignefront" && operation.AttackingSide == "axe" && operation.GetNbreArmeesOperation("axe") > 0 && operation.GAaxe.CommandAxe > 0 && operation.PerceeAxe != null)
                 {
-                    List<ArmyStats> mechArmies = new();
                     int countMech = 0;
                     foreach (ArmyStats army in operation.GetListArmeesOperation("axe"))
                     {

@@ -39,26 +39,22 @@ public class MapScroll : MonoBehaviour, IPointerEnterHandler, IPointerExitHandle
 
 		if (scrolldirection == "up" && Camera.main.orthographicSize < 8f && Camera.main.transform.position.y < 5.5f)
 		{
-			Vector3 pos = Camera.main.transform.position;
 			Camera.main.transform.position += new Vector3(0f, Camera.main.orthographicSize, 0f) * Time.deltaTime;
 		}
 
 
 		if (scrolldirection == "down" && Camera.main.orthographicSize < 8f && Camera.main.transform.position.y > -5.5f)
 		{
-			Vector3 pos = Camera.main.transform.position;
 			Camera.main.transform.position += new Vector3(0f, -Camera.main.orthographicSize, 0f) * Time.deltaTime;
 		}
 
 		if (scrolldirection == "right" && Camera.main.orthographicSize < 8f && Camera.main.transform.position.x < 8.5f)
 		{
-			Vector3 pos = Camera.main.transform.position;
 			Camera.main.transform.position += new Vector3(Camera.main.orthographicSize, 0f, 0f) * Time.deltaTime;
 		}
 
 		if (scrolldirection == "left" && Camera.main.orthographicSize < 8f && Camera.main.transform.position.x > -8.5f)
 		{
-			Vector3 pos = Camera.main.transform.position;
 			Camera.main.transform.position += new Vector3(-Camera.main.orthographicSize, 0f, 0f) * Time.deltaTime;
 		}
 	}

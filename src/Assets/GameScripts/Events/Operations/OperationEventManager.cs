@@ -328,7 +328,6 @@ public class OperationEventManager : MonoBehaviour
             }
             if (OK)
             {
-                List<ArmyStats> ListArmees = new List<ArmyStats>();
                 
                 foreach (ArmyStats armee in operation.GetListArmeesOperationTousCamps())
                 {
@@ -380,8 +379,6 @@ public class OperationEventManager : MonoBehaviour
     {
         string texteEvenement = "";
         bool branchehorsjeu = false;
-        List<ArmyStats> ListeArmeesOffensive = new List<ArmyStats>();
-        List<ArmyStats> ListeArmeesDefensive = new List<ArmyStats>();
         texteEvenement = setTextEtap (etap, Attaquant.side, operation);
         if (operation.progression < 0) //percée entière annulée
         {
@@ -3670,7 +3667,6 @@ public class OperationEventManager : MonoBehaviour
         OperationNouvelle.CamionsAxeRestants = OperationFinie.CamionsAxeRestants;
         OperationNouvelle.CamionsRusRestants = OperationFinie.CamionsRusRestants;
 
-        List<ArmyStats> ListeArmeesOperationJoinee = new List<ArmyStats>();
 
 
         foreach (ArmyStats armee in OperationFinie.GetListArmeesOperationTousCamps())
