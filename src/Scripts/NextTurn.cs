@@ -79,9 +79,9 @@ public class NextTurn : MonoBehaviour
 
 		//RAZ rapports visuels sur opérations
 		
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 				if (Ia_operation != null)
@@ -126,9 +126,9 @@ public class NextTurn : MonoBehaviour
 			Univers.univers.campJoueur = "axe";
 			HotseatAxe.SetActive(true);
 			
-			foreach (Transform GAList in OperationList.transform)
+			foreach (Transform GA in OperationList.transform)
 			{
-				foreach (Transform ope in GAList.transform)
+				foreach (Transform ope in GA.transform)
 				{
 					Ia_operation = ope.GetComponent<OperationStats>();
 					Ia_operation.ListeTitresPBEMAxe = new List<string>();
@@ -154,9 +154,9 @@ public class NextTurn : MonoBehaviour
 			Univers.univers.campJoueur = "rus";
 			HotseatRus.SetActive(true);
 			
-			foreach (Transform GAList in OperationList.transform)
+			foreach (Transform GA in OperationList.transform)
 			{
-				foreach (Transform ope in GAList.transform)
+				foreach (Transform ope in GA.transform)
 				{
 					Ia_operation = ope.GetComponent<OperationStats>();
 					Ia_operation.ListeTitresPBEMRus = new List<string>();
@@ -364,9 +364,9 @@ public class NextTurn : MonoBehaviour
 
 		
 		
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 				if (Ia_operation != null)
@@ -394,9 +394,9 @@ public class NextTurn : MonoBehaviour
 			Destroy(child.gameObject);
 		}
 		
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 				if (Ia_operation != null)
@@ -413,9 +413,9 @@ public class NextTurn : MonoBehaviour
 
 	void ResetCommandPoints()
 	{
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 				if (Ia_operation != null)
@@ -435,9 +435,9 @@ public class NextTurn : MonoBehaviour
 		string texteravail = "";
 
 
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 				if (side == "axe")
@@ -458,9 +458,9 @@ public class NextTurn : MonoBehaviour
 		}
 			
 		
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 
@@ -674,9 +674,9 @@ public class NextTurn : MonoBehaviour
 
 		if (side == "axe")
 		{
-			foreach (Transform GAList in OperationList.transform)
+			foreach (Transform GA in OperationList.transform)
 			{
-				foreach (Transform ope in GAList.transform)
+				foreach (Transform ope in GA.transform)
 				{
 					Ia_operation = ope.GetComponent<OperationStats>();
 					if (Ia_operation != null)
@@ -750,9 +750,9 @@ public class NextTurn : MonoBehaviour
 
 		if (side == "rus")
 		{
-			foreach (Transform GAList in OperationList.transform)
+			foreach (Transform GA in OperationList.transform)
 			{
-				foreach (Transform ope in GAList.transform)
+				foreach (Transform ope in GA.transform)
 				{
 					Ia_operation = ope.GetComponent<OperationStats>();
 					if (Ia_operation != null)
@@ -1323,9 +1323,9 @@ public class NextTurn : MonoBehaviour
 			}
 		}
 		
-		foreach (Transform GAList in OperationList.transform)
+		foreach (Transform GA in OperationList.transform)
 		{
-			foreach (Transform ope in GAList.transform)
+			foreach (Transform ope in GA.transform)
 			{
 				Ia_operation = ope.GetComponent<OperationStats>();
 			
