@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine;
 using Xunit;
 
@@ -49,6 +52,9 @@ public class PbemTests : GameTest
         Host.Click(PBEMManager.manager.LoadPBEM);
         var buttons = GameObject.FindGameObjectsWithTag("FileToClean").Select(b => b.GetComponent<LoadPBEMsaveBtn>()).ToList();
         Assert.Equal(new[] { "Load autre.dat", "Load duel.dat" }, buttons.Select(b => b.BtnName.text).OrderBy(t => t));
+        using (var autre = File.Create(Path.Combine(Folder, "autre.dat")))     // a file that holds no game is refused
+            new BinaryFormatter().Serialize(autre, new List<int> { 1941 });
+        Assert.Throws<SerializationException>(() => Host.Click(buttons.First(b => b.SaveName == "autre.dat").ThisPBEM));
         Host.Click(buttons.First(b => b.SaveName == "duel.dat").ThisPBEM);
 
         Assert.Null(Find("PanelPBEM"));

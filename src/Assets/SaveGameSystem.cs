@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using TMPro;
 
@@ -40,7 +41,7 @@ public class SaveGameSystem : MonoBehaviour
     {
         if (File.Exists(Application.persistentDataPath + filename))
         {
-            var formatter = new BinaryFormatter();
+            var formatter = new BinaryFormatter { Binder = new PlayerDataBinder() };
             var file = File.Open(Application.persistentDataPath + filename, FileMode.Open);
             PlayerData data = (PlayerData)formatter.Deserialize(file);
             file.Close();
@@ -61,6 +62,20 @@ public class SaveGameSystem : MonoBehaviour
             Debug.Log(Application.persistentDataPath + filename);
         }
 
+    }
+
+    // A save holds a PlayerData and the lists in it: a file naming any other type is refused before any of it is built.
+    class PlayerDataBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (type != typeof(PlayerData) && type != typeof(List<string>) && type != typeof(List<bool>))
+            {
+                throw new SerializationException("Not a saved game: " + typeName);
+            }
+            return type;
+        }
     }
 
    
