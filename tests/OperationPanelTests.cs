@@ -72,6 +72,11 @@ public class OperationPanelTests : PanelPlayTest
         Host.Mouse(Find("GACentre").GetComponentInChildren<OperationBtn>().gameObject, "OnMouseDown");     // an army group's cartouche on the map
         Assert.Equal(Text("GACentre"), Panel.Titre.text);
         Assert.Equal(new[] { "42ecorps", "SD102" }, Armies);
+
+        Host.Click(NavigationManager.manager.Cancel);
+        crimee.etapKessel = 2;                          // an encirclement under way is told after the stage
+        Open("Crimee");
+        Assert.Equal(Text("Crimee_etap0_axe") + "\n" + Text("Encerclement2"), Panel.Description.text);
     }
 
     [Fact]
@@ -98,6 +103,12 @@ public class OperationPanelTests : PanelPlayTest
         Assert.Equal(new[] { "BtnMonterFrontRail", "BtnMonterFrontRail", "BtnAffecterAutreOpe", "BtnAffecterAutreOpe", "BtnWikiActions" }, Actions);
         Assert.Equal(new[] { Text("RoutedeViazma"), Text("VersOrel") },
             GameObject.FindGameObjectsWithTag("IconesToClean").Select(a => a.GetComponent<AffecterFrontRail>()).Where(a => a != null).Select(a => a.NomOpe.text));
+
+        var screen = (Screen.width, Screen.height);
+        Screen.SetResolution(1024, 768, true);          // a small screen: three actions a row
+        try { Pick("42ecorps"); } finally { Screen.SetResolution(screen.width, screen.height, true); }
+        Assert.Equal(new[] { (0f, -75f), (375f, -75f), (750f, -75f), (0f, -165f), (375f, -165f) },
+            GameObject.FindGameObjectsWithTag("IconesToClean").Select(a => (a.transform.localPosition.x, a.transform.localPosition.y)));
     }
 
     [Fact]

@@ -298,6 +298,7 @@ public class OperationPanelConfiguration : MonoBehaviour
             Titre.text = I18n.DisplayText(operation.nom)+ " - " + operation.progression.ToString() + "%";
         }
         Description.text = I18n.DisplayText(operation.CurrentText);
+        SetEtapOpeInfos(operation);
 
         if (operation.etapKessel == 1)
         {
@@ -337,8 +338,6 @@ public class OperationPanelConfiguration : MonoBehaviour
         {
             AirSupStatus.text = "";
         }
-
-        SetEtapOpeInfos(operation);
 
         CartoucheRails.SetActive(true);
         CartoucheLogistiqueCamions.SetActive(true);
@@ -2656,7 +2655,7 @@ public class OperationPanelConfiguration : MonoBehaviour
             }
         }
 
-        if (Screen.width <= 1366)
+        else if (Screen.width <= 1366)
         {
             posX = posX + 300;
             if (nbreBtns == 3 || nbreBtns == 6 || nbreBtns == 9 || nbreBtns == 12 || nbreBtns == 15)
