@@ -157,4 +157,22 @@ public class TurnTests : TurnPlayTest
         Assert.True((bool)typeof(Univers).GetField(flag).GetValue(Univers.univers));
         Assert.Equal(1, Univers.univers.VCOpeFiniesAxe);
     }
+
+    [Fact]
+    public void ASideBranchOpenedWhenAnOperationIsTakenShowsItsOwnType()
+    {
+        Launch("axe");
+        AnswerEvents();
+        var baltique = Operation("BalticOffensive1");
+        var estonie = Turn.OperationList.GetComponentsInChildren<OperationStats>(true).First(o => o.nom == "CampagneEstonie41");
+        estonie.type = "percee";
+        foreach (var ligne in new[] { estonie.Front, estonie.Assaut, estonie.Percee, estonie.Kessel }) ligne.SetActive(false);
+        baltique.progression = 100;
+
+        Army("Pz4").checkEtapOperation(90, 100, Army("Pz4"), baltique);
+
+        Assert.True(estonie.gameObject.activeSelf);
+        Assert.True(estonie.Percee.activeSelf);
+        Assert.False(estonie.Kessel.activeSelf);
+    }
 }

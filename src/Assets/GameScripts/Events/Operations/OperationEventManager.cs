@@ -3877,15 +3877,15 @@ public class OperationEventManager : MonoBehaviour
 
         if (OperationNouvelle.type == "assaut")
         {
-            OperationNouvelle.Percee.SetActive (true);
+            OperationNouvelle.Assaut.SetActive (true);
         }
         if (OperationNouvelle.type == "percee")
         {
-            OperationNouvelle.Kessel.SetActive (true);
+            OperationNouvelle.Percee.SetActive (true);
         }
         if (OperationNouvelle.type == "kessel")
         {
-            OperationNouvelle.Assaut.SetActive (true);
+            OperationNouvelle.Kessel.SetActive (true);
         }
         if (OperationNouvelle.type == "lignefront")
         {
